@@ -81,6 +81,7 @@ namespace TeleStepper
         private byte statusByte;
         private bool cancelSearch;
         private string queryRespStr;
+        private static readonly bool onMono = Type.GetType("Mono.Runtime") != null;
 
         // wanted positions set by StandsGoToPos
         private int[] posWant = new int[8];
@@ -1429,6 +1430,11 @@ namespace TeleStepper
         {
             while (!timeOut && !cancelSearch)
             {
+                // Mono never raises DataReceived, so hand on what has arrived
+                if (onMono)
+                {
+                    serPortDataReceived(serPort, null);
+                }
                 if (rxString != null)
                 {
                     byte[] rxChar = Encoding.ASCII.GetBytes(rxString);
