@@ -9,7 +9,8 @@ count=${1:?usage: run-with-stands.sh N [command...]}
 shift
 gcc -shared -fPIC -O2 -o "$here/ptyioctl.so" "$here/ptyioctl.c" -ldl || exit 1
 
-port=${STANDS_PORT:-/dev/ttyUSB0}
+export STANDS_PORT=${STANDS_PORT:-/dev/ttyUSB0}
+port=$STANDS_PORT
 rm -f "$port"
 python3 "$here/stands.py" "$count" "$port" &
 export STANDS_PID=$!

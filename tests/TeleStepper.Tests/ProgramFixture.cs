@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+
+namespace TeleStepper.Tests
+{
+    // Keeps the program's settings and presets in a folder of its own, and runs the program
+    // (Application.Run(new MainForm()), as Program.Main does) on a thread of its own.
+    public class ProgramFixture : IDisposable
+    {
+        public MainForm MainForm;
+
+        public ProgramFixture()
+        {
+            string home = Path.Combine(Path.GetTempPath(), "TeleStepperTests" + Guid.NewGuid());
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, "config"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(home, "data"));
+        }
+
+        public void StartProgram()
+        {
+            Thread ui = new Thread(() =>
+            {
+                MainForm = new MainForm();
+                Application.Run(MainForm);
+            });
+            ui.IsBackground = true;
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(WaitFor(() => MainForm != null && MainForm.IsHandleCreated, 20));
+        }
+
+        // runs on the program's thread
+        public T Ui<T>(Func<T> func)
+        {
+            return (T)MainForm.Invoke(func);
+        }
+
+        public T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)Ui(() => form.Controls.Find(name, true).Single());
+        }
+
+        public static bool WaitFor(Func<bool> done, int seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        public void Dispose()
+        {
+            if (MainForm != null)
+            {
+                Ui(() => { MainForm.Close(); return true; });
+            }
+        }
+    }
+
+    // runs a class's tests in the order they are written: they share the stand-in and the port
+    public class DeclarationOrderer : ITestCaseOrderer
+    {
+        public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : ITestCase
+        {
+            return testCases.OrderBy(t => t.TestMethod.Method.ToRuntimeMethod().MetadataToken);
+        }
+    }
+}
