@@ -184,6 +184,8 @@ namespace TeleStepper
             String sqlResults;
 
             sqlResults = formDataBase.GetPresetList();
+            // Mono keeps the old index after Clear and then throws on SelectedIndex
+            domainUpDownSpeaker.SelectedIndex = -1;
             domainUpDownSpeaker.Items.Clear();
 
             try
