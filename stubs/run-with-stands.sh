@@ -10,9 +10,11 @@ shift
 gcc -shared -fPIC -O2 -o "$here/ptyioctl.so" "$here/ptyioctl.c" -ldl || exit 1
 
 export STANDS_PORT=${STANDS_PORT:-/dev/ttyUSB0}
-python3 "$here/stands.py" "$count" "$STANDS_PORT" &
+port=$STANDS_PORT
+rm -f "$port"
+python3 "$here/stands.py" "$count" "$port" &
 export STANDS_PID=$!
-for i in $(seq 50); do [ -e "$STANDS_PORT" ] && break; sleep 0.1; done
+for i in $(seq 50); do [ -e "$port" ] && break; sleep 0.1; done
 
 [ $# -gt 0 ] || set -- mono "$here/../src/PeldaNor/TeleStepper_TFS/TeleStepper/bin/Debug/net48/TeleStepper.exe"
 LD_PRELOAD="$here/ptyioctl.so" "$@"
