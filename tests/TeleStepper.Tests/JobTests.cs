@@ -76,6 +76,18 @@ namespace TeleStepper.Tests
         }
 
         [Fact]
+        public void ReverseUpDown_UpArrowLowersAndDownArrowRaisesTheValue()
+        {
+            ReverseUpDown upDown = program.Ui(() => new ReverseUpDown { Maximum = 24, Value = 10 });
+
+            program.Ui(() => { upDown.UpButton(); return true; });
+            Assert.Equal(9, program.Ui(() => upDown.Value));
+
+            program.Ui(() => { upDown.DownButton(); upDown.DownButton(); return true; });
+            Assert.Equal(11, program.Ui(() => upDown.Value));
+        }
+
+        [Fact]
         public void Search_FindsTheStandsAndSavesTheCount()
         {
             FormSearchForStands search = program.Ui(() => Application.OpenForms.OfType<FormSearchForStands>().Single());

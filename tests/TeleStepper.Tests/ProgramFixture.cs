@@ -11,10 +11,12 @@ using Xunit.Sdk;
 namespace TeleStepper.Tests
 {
     // Keeps the program's settings and presets in a folder of its own, and runs the program
-    // (Application.Run(new MainForm()), as Program.Main does) on a thread of its own.
+    // (Application.Run(new MainForm()), as Program.Main does) on a thread of its own. Every control
+    // is made on that thread: Mono's Windows Forms marshals all threads' posts through one control.
     public class ProgramFixture : IDisposable
     {
         public MainForm MainForm;
+        SynchronizationContext uiContext;
 
         public ProgramFixture()
         {
@@ -27,19 +29,26 @@ namespace TeleStepper.Tests
         {
             Thread ui = new Thread(() =>
             {
+                // as in the program: no test runner's context, Windows Forms installs its own
+                SynchronizationContext.SetSynchronizationContext(null);
                 MainForm = new MainForm();
+                uiContext = SynchronizationContext.Current;
                 Application.Run(MainForm);
             });
             ui.IsBackground = true;
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
-            Assert.True(WaitFor(() => MainForm != null && MainForm.IsHandleCreated, 20));
+            Assert.True(WaitFor(() => uiContext != null && MainForm.IsHandleCreated, 20));
         }
 
-        // runs on the program's thread
+        // runs on the program's thread, under its context, so that its background workers report back there
         public T Ui<T>(Func<T> func)
         {
-            return (T)MainForm.Invoke(func);
+            return (T)MainForm.Invoke(new Func<T>(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(uiContext);
+                return func();
+            }));
         }
 
         public T Find<T>(Form form, string name) where T : Control
