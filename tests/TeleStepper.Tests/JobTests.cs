@@ -16,6 +16,8 @@ namespace TeleStepper.Tests
         const byte STAND2 = StandCtrl.STAND2_ADDR;
         const byte STAND3 = StandCtrl.STAND3_ADDR;
         const byte STAND4 = StandCtrl.STAND4_ADDR;
+        const string SECOND_PORT = "/dev/ttyUSB1";
+        static Process secondPort;
 
         ProgramFixture program;
         StandCtrl standCtrl = new StandCtrl();
@@ -66,6 +68,11 @@ namespace TeleStepper.Tests
         [Fact]
         public void Start_OpensThePortAndShowsSearchForStands()
         {
+            // a port listed before the one saved last time
+            secondPort = ProgramFixture.StartStands(1, SECOND_PORT);
+            Properties.Settings.Default.comPort = Environment.GetEnvironmentVariable("STANDS_PORT");
+            Properties.Settings.Default.Save();
+
             program.StartProgram();
 
             FormSearchForStands search = program.Ui(() => Application.OpenForms.OfType<FormSearchForStands>().Single());
@@ -73,6 +80,27 @@ namespace TeleStepper.Tests
             ComboBox ports = program.Find<ComboBox>(search, "comboBoxComPort");
             Assert.Equal(Environment.GetEnvironmentVariable("STANDS_PORT"), program.Ui(() => (string)ports.SelectedItem));
             Assert.True(standCtrl.IsComPortOpen());
+            standCtrl.FindStand(STAND2);
+            Assert.Equal(StandCtrl.STAND_FOUND, events.Last());
+        }
+
+        [Fact]
+        public void ChooseComPort_UsesAndSavesThePortChosen()
+        {
+            FormSearchForStands search = program.Ui(() => Application.OpenForms.OfType<FormSearchForStands>().Single());
+            ComboBox ports = program.Find<ComboBox>(search, "comboBoxComPort");
+            program.Ui(() => search.SetComPorts(standCtrl.AvailablePorts));
+
+            program.Ui(() => ports.SelectedItem = SECOND_PORT);
+            standCtrl.FindStand(STAND2);
+            Assert.Equal(StandCtrl.STAND_NOT_FOUND, events.Last());
+            Properties.Settings.Default.Reload();
+            Assert.Equal(SECOND_PORT, Properties.Settings.Default.comPort);
+
+            program.Ui(() => ports.SelectedItem = Environment.GetEnvironmentVariable("STANDS_PORT"));
+            standCtrl.FindStand(STAND2);
+            Assert.Equal(StandCtrl.STAND_FOUND, events.Last());
+            ProgramFixture.StopStands(secondPort);
         }
 
         [Fact]
@@ -100,6 +128,15 @@ namespace TeleStepper.Tests
             Properties.Settings.Default.Reload();
             Assert.Equal(3, Properties.Settings.Default.numStands);
 
+            // stopped while it waits for stand 4, which does not answer
+            Label stand4 = program.Find<Label>(search, "labelSearchStand4");
+            program.Ui(() => { search.StartSearchForStands(); return true; });
+            Assert.True(ProgramFixture.WaitFor(() => program.Ui(() => stand4.Visible), 30));
+            Thread.Sleep(300);
+            program.Ui(() => { program.Find<Button>(search, "buttonStart").PerformClick(); return true; });
+            Assert.True(ProgramFixture.WaitFor(() => program.Ui(() => found.Visible), 30));
+            Assert.Equal("3 Stands Found", program.Ui(() => found.Text));
+
             program.Ui(() => { program.Find<Button>(search, "buttonCloseSearchForStandForm").PerformClick(); return true; });
             Assert.False(program.Ui(() => search.Visible));
         }
@@ -109,6 +146,8 @@ namespace TeleStepper.Tests
         {
             standCtrl.AreStandsInit();
             Assert.Equal(StandCtrl.STANDS_NOT_INIT, events.Last());
+            standCtrl.StandsGoToPos(0, STAND4);
+            Assert.Equal(StandCtrl.STAND_ERROR, events.Last());
 
             standCtrl.InitStands();
             Assert.Equal(StandCtrl.STANDS_INIT, events.Last());
@@ -190,6 +229,7 @@ namespace TeleStepper.Tests
         public void DataBase_UnknownPresetIsNotFound()
         {
             FormDataBase dataBase = program.Ui(() => new FormDataBase(program.MainForm));
+            program.Ui(() => { dataBase.AddRow(new string[] { "0", null }); return true; });
 
             Assert.Null(program.Ui(() => dataBase.GetCurrentSpeaker("Nobody")));
         }

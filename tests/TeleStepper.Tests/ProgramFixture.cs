@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -54,6 +55,21 @@ namespace TeleStepper.Tests
         public T Find<T>(Form form, string name) where T : Control
         {
             return (T)Ui(() => form.Controls.Find(name, true).Single());
+        }
+
+        // another stand-in (stubs/stands.py) of some stands on another port
+        public static Process StartStands(int count, string port)
+        {
+            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/stands.py");
+            Process stands = Process.Start(new ProcessStartInfo("python3", script + " " + count + " " + port) { UseShellExecute = false });
+            Assert.True(WaitFor(() => File.Exists(port), 10));
+            return stands;
+        }
+
+        public static void StopStands(Process stands)
+        {
+            Process.Start("kill", stands.Id.ToString()).WaitForExit();
+            stands.WaitForExit();
         }
 
         public static bool WaitFor(Func<bool> done, int seconds)

@@ -143,6 +143,8 @@ namespace TeleStepper
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
+                //the program can't go on without it
+                Environment.Exit(1);
             }
             StandCtrl.NumStands = numStands;
 
@@ -153,6 +155,8 @@ namespace TeleStepper
             catch (Exception e)
             {
                 MessageBox.Show(e.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                //the program can't go on without it
+                Environment.Exit(1);
             }
 
             try
@@ -162,6 +166,8 @@ namespace TeleStepper
             catch (Exception e)
             {
                 MessageBox.Show(e.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                //the program can't go on without it
+                Environment.Exit(1);
             }
 
             formDataBase.PopulateDataGridView();

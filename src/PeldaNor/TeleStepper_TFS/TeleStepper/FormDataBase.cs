@@ -108,7 +108,7 @@ namespace TeleStepper
         {
             foreach (DataRow row in presets.Select())
             {
-                if ((string)row["Name"] == name)
+                if (row["Name"] as string == name)
                 {
                     string positions = row["Stand1"].ToString();
                     for (int i = 2; i <= MAX_STANDS; i++)

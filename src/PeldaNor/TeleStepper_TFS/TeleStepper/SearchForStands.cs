@@ -14,8 +14,8 @@ namespace TeleStepper
 
         MainForm mainForm;
         StandCtrl standCtrl;
-        static bool standFound;
-        static bool standBusy;
+        static volatile bool standFound;
+        static volatile bool standBusy;
 
 
         // **************************
@@ -717,30 +717,23 @@ namespace TeleStepper
         {
             Properties.Settings setting = Properties.Settings.Default;
 
-            //only open the com port if it is not already available
-            if (standCtrl.IsComPortOpen() == false)
+            //open the selected com port, in place of the one open until now
+            if (standCtrl.OpenComPort((string)comboBoxComPort.SelectedItem) == false)
             {
-                //open the selected com port
-                if (standCtrl.OpenComPort((string)comboBoxComPort.SelectedItem) == false)
-                {
-                    labelCantOpenComPort.Visible = true;
+                labelCantOpenComPort.Visible = true;
 
-                    MessageBox.Show("Unable to Open Com Port");
+                MessageBox.Show("Unable to Open Com Port");
 
-                    //we are done, dont wanna go any further
-                    return;
-
-                }
+                //we are done, dont wanna go any further
+                return;
 
             }
-            else
-            {
-                labelCantOpenComPort.Visible = false;
 
-                //update settings file
-                setting.comPort = (string)comboBoxComPort.SelectedItem;
-                setting.Save();
-            }
+            labelCantOpenComPort.Visible = false;
+
+            //update settings file
+            setting.comPort = (string)comboBoxComPort.SelectedItem;
+            setting.Save();
         }
 
 
@@ -786,10 +779,10 @@ namespace TeleStepper
                     comboBoxComPort.Items.Add(s);
                 }
 
-                //Select the First Element
+                //Select the First Element, or the one recently selected so that only it is opened
                 if (comboBoxComPort.Items.Count >= 1)
                 {
-                    comboBoxComPort.SelectedIndex = 0;
+                    comboBoxComPort.SelectedIndex = Math.Max(0, comboBoxComPort.Items.IndexOf(Properties.Settings.Default.comPort));
                 }
 
 

@@ -68,18 +68,18 @@ namespace TeleStepper
         
         private static int numStands;
 
-        private static string rxString;
+        private static volatile string rxString;
         private bool standBusy;
         private bool standRcvTimeout;
         private bool standInit;
         private static System.Timers.Timer ackTimer;
         private const int ACK_RCV_TIMEOUT = 1000;
-        private static bool timeOut;
+        private static volatile bool timeOut;
         private int ackTimeOutRetry;
         private string lastCmd;
         private byte lastAddr;
         private byte statusByte;
-        private bool cancelSearch;
+        private volatile bool cancelSearch;
         private string queryRespStr;
         private static readonly bool onMono = Type.GetType("Mono.Runtime") != null;
 
@@ -193,6 +193,15 @@ namespace TeleStepper
         {
             try
             {
+                // the port chosen takes the place of the one open until now
+                if (serPort.IsOpen)
+                {
+                    if (serPort.PortName == portName)
+                    {
+                        return true;
+                    }
+                    serPort.Close();
+                }
                 serPort.PortName = portName;
                 serPort.Open();
                 return true;
@@ -945,6 +954,8 @@ namespace TeleStepper
         private void PollForStandsIdle()
         {
             int timeOutCount = 0;
+            // an error left by an earlier command is not this poll's
+            eventArgs.thisEvent = ALL_STANDS_IDLE;
             // check all stands
             if (numStands > 0)
             {
@@ -1519,6 +1530,12 @@ namespace TeleStepper
                     // remove the DataRecevied handler so we don't another one
                     serPort.DataReceived -= new SerialDataReceivedEventHandler(serPortDataReceived);
                 }
+            }
+            else
+            {
+                // the search was cancelled before a reply came: no stand, and the cancel is done
+                standRcvTimeout = true;
+                cancelSearch = false;
             }
         }
 
