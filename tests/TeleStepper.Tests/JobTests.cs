@@ -68,7 +68,7 @@ namespace TeleStepper.Tests
         [Fact]
         public void Start_OpensThePortAndShowsSearchForStands()
         {
-            // a port listed before the one saved last time
+            // another port, which may be listed before the one saved last time
             secondPort = ProgramFixture.StartStands(1, SECOND_PORT);
             Properties.Settings.Default.comPort = Environment.GetEnvironmentVariable("STANDS_PORT");
             Properties.Settings.Default.Save();
@@ -89,7 +89,6 @@ namespace TeleStepper.Tests
         {
             FormSearchForStands search = program.Ui(() => Application.OpenForms.OfType<FormSearchForStands>().Single());
             ComboBox ports = program.Find<ComboBox>(search, "comboBoxComPort");
-            program.Ui(() => search.SetComPorts(standCtrl.AvailablePorts));
 
             program.Ui(() => ports.SelectedItem = SECOND_PORT);
             standCtrl.FindStand(STAND2);
