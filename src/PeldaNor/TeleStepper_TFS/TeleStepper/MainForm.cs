@@ -11,8 +11,8 @@ namespace TeleStepper
         enum StandCmd { INIT, GO_TO_POS, GET_STAND_STATUS, MOVE_ALL_TO_ZERO, ARE_INIT, GET_POS, WAIT_FOR_IDLE };
 
         enum StandStatus { IDLE, INITIALIZING, MOVING_UP, MOVING_DOWN };
-        StandStatus[] standStatus=new StandStatus[8];
-        StandStatus[] prevStandStatus = new StandStatus[8];
+        StandStatus[] standStatus=new StandStatus[MAX_STANDS];
+        StandStatus[] prevStandStatus = new StandStatus[MAX_STANDS];
 
         enum EventResult
         {
@@ -59,7 +59,7 @@ namespace TeleStepper
         static int GLASS_HEIGTH = 28;
         static int STAND_WIDTH = BASE_WIDTH - 35;
         static int STAND_HEIGTH_INCR = 5;
-        static int[] standPos = new int[8];
+        static int[] standPos = new int[MAX_STANDS];
 
         SolidBrush fillRed = new SolidBrush(System.Drawing.Color.Red);
         SolidBrush fillBlack = new SolidBrush(System.Drawing.Color.Black);
@@ -180,8 +180,8 @@ namespace TeleStepper
 
             standCtrl.StandEvent += StandEvent;
 
-            RunCmd(StandCmd.GET_POS, 95);
-            RunCmd(StandCmd.ARE_INIT, 95);
+            RunCmd(StandCmd.GET_POS, StandCtrl.STAND_ALL_ADDR);
+            RunCmd(StandCmd.ARE_INIT, StandCtrl.STAND_ALL_ADDR);
         }
    
         public void PopulateSpeakerBox()
@@ -638,15 +638,15 @@ namespace TeleStepper
             timer1S.Enabled = true;
             if (checkBoxPairStand12.Checked == false || checkBoxPairStand12.Visible == false)
             {
-                RunCmd(StandCmd.GO_TO_POS, 49);  
-                RunCmd(StandCmd.GET_STAND_STATUS, 49);             
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND1_ADDR);  
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND1_ADDR);             
                 
             }
             else if (checkBoxPairStand12.Checked == true)
             {
-                RunCmd(StandCmd.ARE_INIT, 95);
-                RunCmd(StandCmd.GO_TO_POS, 65);
-                RunCmd(StandCmd.GET_STAND_STATUS, 65);
+                RunCmd(StandCmd.ARE_INIT, StandCtrl.STAND_ALL_ADDR);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND_1_2_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND_1_2_ADDR);
                 Stand2UpDown.ValueChanged -= Stand2UpDown_ValueChanged;
                 Stand2UpDown.Value = Stand1UpDown.Value;
                 Stand2UpDown.ValueChanged += Stand2UpDown_ValueChanged;
@@ -661,15 +661,15 @@ namespace TeleStepper
             timer1S.Enabled = true;
             if (checkBoxPairStand12.Checked == false || checkBoxPairStand12.Visible == false)
             {
-                RunCmd(StandCmd.GO_TO_POS, 49);  
-                RunCmd(StandCmd.GET_STAND_STATUS, 49);             
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND1_ADDR);  
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND1_ADDR);             
                 
             }
             else if (checkBoxPairStand12.Checked == true)
             {
-                RunCmd(StandCmd.ARE_INIT, 95);
-                RunCmd(StandCmd.GO_TO_POS, 65);
-                RunCmd(StandCmd.GET_STAND_STATUS, 65);
+                RunCmd(StandCmd.ARE_INIT, StandCtrl.STAND_ALL_ADDR);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND_1_2_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND_1_2_ADDR);
                 ReverseStand2UpDown.ValueChanged -= ReverseStand2UpDown_ValueChanged;
                 ReverseStand2UpDown.Value = ReverseStand1UpDown.Value;
                 ReverseStand2UpDown.ValueChanged += ReverseStand2UpDown_ValueChanged;
@@ -684,15 +684,15 @@ namespace TeleStepper
             timer1S.Enabled = true;
             if (checkBoxPairStand12.Checked == false)
             {
-                RunCmd(StandCmd.GO_TO_POS, 50);
-                RunCmd(StandCmd.GET_STAND_STATUS, 50);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND2_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND2_ADDR);
  
             }
             else if ((checkBoxPairStand12.Visible == true) && (checkBoxPairStand12.Checked == true))
             {
-                RunCmd(StandCmd.ARE_INIT, 95);
-                RunCmd(StandCmd.GO_TO_POS, 65);
-                RunCmd(StandCmd.GET_STAND_STATUS, 65);
+                RunCmd(StandCmd.ARE_INIT, StandCtrl.STAND_ALL_ADDR);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND_1_2_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND_1_2_ADDR);
                 ReverseStand1UpDown.ValueChanged -= ReverseStand1UpDown_ValueChanged;
                 ReverseStand1UpDown.Value = ReverseStand2UpDown.Value;
                 ReverseStand1UpDown.ValueChanged += ReverseStand1UpDown_ValueChanged;
@@ -707,15 +707,15 @@ namespace TeleStepper
             timer1S.Enabled = true;
             if (checkBoxPairStand12.Checked == false)
             {
-                RunCmd(StandCmd.GO_TO_POS, 50);
-                RunCmd(StandCmd.GET_STAND_STATUS, 50);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND2_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND2_ADDR);
  
             }
             else if ((checkBoxPairStand12.Visible == true) && (checkBoxPairStand12.Checked == true))
             {
-                RunCmd(StandCmd.ARE_INIT, 95);
-                RunCmd(StandCmd.GO_TO_POS, 65);
-                RunCmd(StandCmd.GET_STAND_STATUS, 65);
+                RunCmd(StandCmd.ARE_INIT, StandCtrl.STAND_ALL_ADDR);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND_1_2_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND_1_2_ADDR);
                 Stand1UpDown.ValueChanged -= Stand1UpDown_ValueChanged;
                 Stand1UpDown.Value = Stand2UpDown.Value;
                 Stand1UpDown.ValueChanged += Stand1UpDown_ValueChanged;
@@ -731,14 +731,14 @@ namespace TeleStepper
             timer1S.Enabled = true;
             if (checkBoxPairStand34.Checked == false || checkBoxPairStand34.Visible == false)
             {
-                RunCmd(StandCmd.GO_TO_POS, 51);  
-                RunCmd(StandCmd.GET_STAND_STATUS, 51);             
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND3_ADDR);  
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND3_ADDR);             
             }
             else if((checkBoxPairStand34.Visible==true) && (checkBoxPairStand34.Checked == true))
             {
-                RunCmd(StandCmd.ARE_INIT, 95);
-                RunCmd(StandCmd.GO_TO_POS, 67);
-                RunCmd(StandCmd.GET_STAND_STATUS, 67);
+                RunCmd(StandCmd.ARE_INIT, StandCtrl.STAND_ALL_ADDR);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND_3_4_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND_3_4_ADDR);
                 Stand4UpDown.ValueChanged -= Stand4UpDown_ValueChanged;
                 Stand4UpDown.Value = Stand3UpDown.Value;
                 Stand4UpDown.ValueChanged += Stand4UpDown_ValueChanged;
@@ -753,14 +753,14 @@ namespace TeleStepper
             timer1S.Enabled = true;
             if (checkBoxPairStand34.Checked == false || checkBoxPairStand34.Visible == false)
             {
-                RunCmd(StandCmd.GO_TO_POS, 51);  
-                RunCmd(StandCmd.GET_STAND_STATUS, 51);             
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND3_ADDR);  
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND3_ADDR);             
             }
             else if((checkBoxPairStand34.Visible==true) && (checkBoxPairStand34.Checked == true))
             {
-                RunCmd(StandCmd.ARE_INIT, 95);
-                RunCmd(StandCmd.GO_TO_POS, 67);
-                RunCmd(StandCmd.GET_STAND_STATUS, 67);
+                RunCmd(StandCmd.ARE_INIT, StandCtrl.STAND_ALL_ADDR);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND_3_4_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND_3_4_ADDR);
                 ReverseStand4UpDown.ValueChanged -= ReverseStand4UpDown_ValueChanged;
                 ReverseStand4UpDown.Value = ReverseStand3UpDown.Value;
                 ReverseStand4UpDown.ValueChanged += ReverseStand4UpDown_ValueChanged;
@@ -776,14 +776,14 @@ namespace TeleStepper
             timer1S.Enabled = true;
             if (checkBoxPairStand34.Checked == false)
             {
-                RunCmd(StandCmd.GO_TO_POS, 52);  
-                RunCmd(StandCmd.GET_STAND_STATUS, 52);             
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND4_ADDR);  
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND4_ADDR);             
             }
             else if ((checkBoxPairStand34.Visible == true) && (checkBoxPairStand34.Checked == true))
             {
-                RunCmd(StandCmd.ARE_INIT, 95);
-                RunCmd(StandCmd.GO_TO_POS, 67);
-                RunCmd(StandCmd.GET_STAND_STATUS, 67);
+                RunCmd(StandCmd.ARE_INIT, StandCtrl.STAND_ALL_ADDR);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND_3_4_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND_3_4_ADDR);
                 Stand3UpDown.ValueChanged -= Stand3UpDown_ValueChanged;
                 Stand3UpDown.Value = Stand4UpDown.Value;
                 Stand3UpDown.ValueChanged += Stand3UpDown_ValueChanged;
@@ -799,14 +799,14 @@ namespace TeleStepper
             timer1S.Enabled = true;
             if (checkBoxPairStand34.Checked == false)
             {
-                RunCmd(StandCmd.GO_TO_POS, 52);
-                RunCmd(StandCmd.GET_STAND_STATUS, 52);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND4_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND4_ADDR);
             }
             else if ((checkBoxPairStand34.Visible == true) && (checkBoxPairStand34.Checked == true))
             {
-                RunCmd(StandCmd.ARE_INIT, 95);
-                RunCmd(StandCmd.GO_TO_POS, 67);
-                RunCmd(StandCmd.GET_STAND_STATUS, 67);
+                RunCmd(StandCmd.ARE_INIT, StandCtrl.STAND_ALL_ADDR);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND_3_4_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND_3_4_ADDR);
                 ReverseStand3UpDown.ValueChanged -= ReverseStand3UpDown_ValueChanged;
                 ReverseStand3UpDown.Value = ReverseStand4UpDown.Value;
                 ReverseStand3UpDown.ValueChanged += ReverseStand3UpDown_ValueChanged;
@@ -822,14 +822,14 @@ namespace TeleStepper
             timer1S.Enabled = true;
             if (checkBoxPairStand56.Checked == false || checkBoxPairStand56.Visible == false)
             {
-                RunCmd(StandCmd.GO_TO_POS, 53);  
-                RunCmd(StandCmd.GET_STAND_STATUS, 53);             
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND5_ADDR);  
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND5_ADDR);             
             }
             else if((checkBoxPairStand56.Visible==true) && (checkBoxPairStand56.Checked == true))
             {                
-                RunCmd(StandCmd.ARE_INIT, 95);
-                RunCmd(StandCmd.GO_TO_POS, 69);
-                RunCmd(StandCmd.GET_STAND_STATUS, 69);
+                RunCmd(StandCmd.ARE_INIT, StandCtrl.STAND_ALL_ADDR);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND_5_6_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND_5_6_ADDR);
                 Stand6UpDown.ValueChanged -= Stand6UpDown_ValueChanged;
                 Stand6UpDown.Value = Stand5UpDown.Value;
                 Stand6UpDown.ValueChanged += Stand6UpDown_ValueChanged;
@@ -844,14 +844,14 @@ namespace TeleStepper
             timer1S.Enabled = true;
             if (checkBoxPairStand56.Checked == false || checkBoxPairStand56.Visible == false)
             {
-                RunCmd(StandCmd.GO_TO_POS, 53);  
-                RunCmd(StandCmd.GET_STAND_STATUS, 53);             
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND5_ADDR);  
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND5_ADDR);             
             }
             else if((checkBoxPairStand56.Visible==true) && (checkBoxPairStand56.Checked == true))
             {                
-                RunCmd(StandCmd.ARE_INIT, 95);
-                RunCmd(StandCmd.GO_TO_POS, 69);
-                RunCmd(StandCmd.GET_STAND_STATUS, 69);
+                RunCmd(StandCmd.ARE_INIT, StandCtrl.STAND_ALL_ADDR);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND_5_6_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND_5_6_ADDR);
                 ReverseStand6UpDown.ValueChanged -= ReverseStand6UpDown_ValueChanged;
                 ReverseStand6UpDown.Value = ReverseStand5UpDown.Value;
                 ReverseStand6UpDown.ValueChanged += ReverseStand6UpDown_ValueChanged;
@@ -867,14 +867,14 @@ namespace TeleStepper
             timer1S.Enabled = true;
             if (checkBoxPairStand56.Checked == false)
             {
-                RunCmd(StandCmd.GO_TO_POS, 54);
-                RunCmd(StandCmd.GET_STAND_STATUS, 54);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND6_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND6_ADDR);
             }
             else if ((checkBoxPairStand56.Visible == true) && (checkBoxPairStand56.Checked == true))
             {
-                RunCmd(StandCmd.ARE_INIT, 95);
-                RunCmd(StandCmd.GO_TO_POS, 69);
-                RunCmd(StandCmd.GET_STAND_STATUS, 69);
+                RunCmd(StandCmd.ARE_INIT, StandCtrl.STAND_ALL_ADDR);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND_5_6_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND_5_6_ADDR);
                 Stand5UpDown.ValueChanged -= Stand5UpDown_ValueChanged;
                 Stand5UpDown.Value = Stand6UpDown.Value;
                 Stand5UpDown.ValueChanged += Stand5UpDown_ValueChanged;
@@ -889,14 +889,14 @@ namespace TeleStepper
             timer1S.Enabled = true;
             if (checkBoxPairStand56.Checked == false)
             {
-                RunCmd(StandCmd.GO_TO_POS, 54);
-                RunCmd(StandCmd.GET_STAND_STATUS, 54);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND6_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND6_ADDR);
             }
             else if ((checkBoxPairStand56.Visible == true) && (checkBoxPairStand56.Checked == true))
             {
-                RunCmd(StandCmd.ARE_INIT, 95);
-                RunCmd(StandCmd.GO_TO_POS, 69);
-                RunCmd(StandCmd.GET_STAND_STATUS, 69);
+                RunCmd(StandCmd.ARE_INIT, StandCtrl.STAND_ALL_ADDR);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND_5_6_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND_5_6_ADDR);
                 ReverseStand5UpDown.ValueChanged -= ReverseStand5UpDown_ValueChanged;
                 ReverseStand5UpDown.Value = ReverseStand6UpDown.Value;
                 ReverseStand5UpDown.ValueChanged += ReverseStand5UpDown_ValueChanged;
@@ -912,14 +912,14 @@ namespace TeleStepper
             timer1S.Enabled = true;
             if (checkBoxPairStand78.Checked == false || checkBoxPairStand78.Visible == false)
             {
-                RunCmd(StandCmd.GO_TO_POS, 55);  
-                RunCmd(StandCmd.GET_STAND_STATUS, 55);             
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND7_ADDR);  
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND7_ADDR);             
             }
             else if((checkBoxPairStand78.Visible==true) && (checkBoxPairStand78.Checked == true))
             {
-                RunCmd(StandCmd.ARE_INIT, 95);
-                RunCmd(StandCmd.GO_TO_POS, 71);
-                RunCmd(StandCmd.GET_STAND_STATUS, 71);
+                RunCmd(StandCmd.ARE_INIT, StandCtrl.STAND_ALL_ADDR);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND_7_8_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND_7_8_ADDR);
                 Stand8UpDown.ValueChanged -= Stand8UpDown_ValueChanged;
                 Stand8UpDown.Value = Stand7UpDown.Value;
                 Stand8UpDown.ValueChanged += Stand8UpDown_ValueChanged;
@@ -934,14 +934,14 @@ namespace TeleStepper
             timer1S.Enabled = true;
             if (checkBoxPairStand78.Checked == false || checkBoxPairStand78.Visible == false)
             {
-                RunCmd(StandCmd.GO_TO_POS, 55);  
-                RunCmd(StandCmd.GET_STAND_STATUS, 55);             
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND7_ADDR);  
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND7_ADDR);             
             }
             else if((checkBoxPairStand78.Visible==true) && (checkBoxPairStand78.Checked == true))
             {
-                RunCmd(StandCmd.ARE_INIT, 95);
-                RunCmd(StandCmd.GO_TO_POS, 71);
-                RunCmd(StandCmd.GET_STAND_STATUS, 71);
+                RunCmd(StandCmd.ARE_INIT, StandCtrl.STAND_ALL_ADDR);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND_7_8_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND_7_8_ADDR);
                 ReverseStand8UpDown.ValueChanged -= ReverseStand8UpDown_ValueChanged;
                 ReverseStand8UpDown.Value = ReverseStand7UpDown.Value;
                 ReverseStand8UpDown.ValueChanged += ReverseStand8UpDown_ValueChanged;
@@ -956,14 +956,14 @@ namespace TeleStepper
             timer1S.Enabled = true;
             if (checkBoxPairStand78.Checked == false)
             {
-                RunCmd(StandCmd.GO_TO_POS, 56);
-                RunCmd(StandCmd.GET_STAND_STATUS, 56);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND8_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND8_ADDR);
             }
             else if ((checkBoxPairStand78.Visible == true) && (checkBoxPairStand78.Checked == true))
             {
-                RunCmd(StandCmd.ARE_INIT, 95);
-                RunCmd(StandCmd.GO_TO_POS, 71);
-                RunCmd(StandCmd.GET_STAND_STATUS, 71);
+                RunCmd(StandCmd.ARE_INIT, StandCtrl.STAND_ALL_ADDR);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND_7_8_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND_7_8_ADDR);
                 Stand7UpDown.ValueChanged -= Stand7UpDown_ValueChanged;
                 Stand7UpDown.Value = Stand8UpDown.Value;
                 Stand7UpDown.ValueChanged += Stand7UpDown_ValueChanged;
@@ -978,14 +978,14 @@ namespace TeleStepper
             timer1S.Enabled = true;
             if (checkBoxPairStand78.Checked == false)
             {
-                RunCmd(StandCmd.GO_TO_POS, 56);
-                RunCmd(StandCmd.GET_STAND_STATUS, 56);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND8_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND8_ADDR);
             }
             else if ((checkBoxPairStand78.Visible == true) && (checkBoxPairStand78.Checked == true))
             {
-                RunCmd(StandCmd.ARE_INIT, 95);
-                RunCmd(StandCmd.GO_TO_POS, 71);
-                RunCmd(StandCmd.GET_STAND_STATUS, 71);
+                RunCmd(StandCmd.ARE_INIT, StandCtrl.STAND_ALL_ADDR);
+                RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND_7_8_ADDR);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND_7_8_ADDR);
                 ReverseStand7UpDown.ValueChanged -= ReverseStand7UpDown_ValueChanged;
                 ReverseStand7UpDown.Value = ReverseStand8UpDown.Value;
                 ReverseStand7UpDown.ValueChanged += ReverseStand7UpDown_ValueChanged;
@@ -1014,7 +1014,7 @@ namespace TeleStepper
 
             if (CeilingStands)
             {
-                base1Rect.Y -= 24 * STAND_HEIGTH_INCR;
+                base1Rect.Y -= StandCtrl.MAX_MOTOR_POS * STAND_HEIGTH_INCR;
                 base1Rect.Y -= 2 * BASE_HEIGTH;
             }
 
@@ -1024,7 +1024,7 @@ namespace TeleStepper
             base2Rect.Y = lblStand2.Location.Y - BASE_HEIGTH;
             if (CeilingStands)
             {
-                base2Rect.Y -= 24 * STAND_HEIGTH_INCR;
+                base2Rect.Y -= StandCtrl.MAX_MOTOR_POS * STAND_HEIGTH_INCR;
                 base2Rect.Y -= 2 * BASE_HEIGTH;
             }
 
@@ -1032,7 +1032,7 @@ namespace TeleStepper
             base3Rect.Y = lblStand3.Location.Y - BASE_HEIGTH;
             if (CeilingStands)
             {
-                base3Rect.Y -= 24 * STAND_HEIGTH_INCR;
+                base3Rect.Y -= StandCtrl.MAX_MOTOR_POS * STAND_HEIGTH_INCR;
                 base3Rect.Y -= 2 * BASE_HEIGTH;
             }
 
@@ -1040,7 +1040,7 @@ namespace TeleStepper
             base4Rect.Y = lblStand4.Location.Y - BASE_HEIGTH;
             if (CeilingStands)
             {
-                base4Rect.Y -= 24 * STAND_HEIGTH_INCR;
+                base4Rect.Y -= StandCtrl.MAX_MOTOR_POS * STAND_HEIGTH_INCR;
                 base4Rect.Y -= 2 * BASE_HEIGTH;
             }
 
@@ -1049,7 +1049,7 @@ namespace TeleStepper
 
             if (CeilingStands)
             {
-                base5Rect.Y -= 24 * STAND_HEIGTH_INCR;
+                base5Rect.Y -= StandCtrl.MAX_MOTOR_POS * STAND_HEIGTH_INCR;
                 base5Rect.Y -= 2 * BASE_HEIGTH;
             }
 
@@ -1057,7 +1057,7 @@ namespace TeleStepper
             base6Rect.Y = lblStand6.Location.Y - BASE_HEIGTH;
             if (CeilingStands)
             {
-                base6Rect.Y -= 24 * STAND_HEIGTH_INCR;
+                base6Rect.Y -= StandCtrl.MAX_MOTOR_POS * STAND_HEIGTH_INCR;
                 base6Rect.Y -= 2 * BASE_HEIGTH;
             }
 
@@ -1065,7 +1065,7 @@ namespace TeleStepper
             base7Rect.Y = lblStand7.Location.Y - BASE_HEIGTH;
             if (CeilingStands)
             {
-                base7Rect.Y -= 24 * STAND_HEIGTH_INCR;
+                base7Rect.Y -= StandCtrl.MAX_MOTOR_POS * STAND_HEIGTH_INCR;
                 base7Rect.Y -= 2 * BASE_HEIGTH;
             }
 
@@ -1074,7 +1074,7 @@ namespace TeleStepper
             base8Rect.Y = lblStand8.Location.Y - BASE_HEIGTH;
             if (CeilingStands)
             {
-                base8Rect.Y -= 24 * STAND_HEIGTH_INCR;
+                base8Rect.Y -= StandCtrl.MAX_MOTOR_POS * STAND_HEIGTH_INCR;
                 base8Rect.Y -= 2 * BASE_HEIGTH;
             }
 
@@ -1777,8 +1777,8 @@ namespace TeleStepper
                 else Stand8UpDown.Value = 0; 
                 Stand8UpDown_ValueChanged(sender, e); }
             
-            RunCmd(StandCmd.MOVE_ALL_TO_ZERO, 95);
-            RunCmd(StandCmd.WAIT_FOR_IDLE, 95);
+            RunCmd(StandCmd.MOVE_ALL_TO_ZERO, StandCtrl.STAND_ALL_ADDR);
+            RunCmd(StandCmd.WAIT_FOR_IDLE, StandCtrl.STAND_ALL_ADDR);
             domainUpDownSpeaker_SelectedItemChanged(sender, e);
         }
 
@@ -1825,8 +1825,8 @@ namespace TeleStepper
                         Stand1UpDown.Value = Convert.ToInt32(stringspl[0]);
                     }
                     Stand1UpDown.ValueChanged += Stand1UpDown_ValueChanged;
-                    RunCmd(StandCmd.GO_TO_POS, 49);
-                    RunCmd(StandCmd.GET_STAND_STATUS, 49);
+                    RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND1_ADDR);
+                    RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND1_ADDR);
                 }
                 catch(Exception a)
                 {
@@ -1850,8 +1850,8 @@ namespace TeleStepper
 
                     }
                     Stand2UpDown.ValueChanged += Stand2UpDown_ValueChanged;
-                    RunCmd(StandCmd.GO_TO_POS, 50);
-                    RunCmd(StandCmd.GET_STAND_STATUS, 50);
+                    RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND2_ADDR);
+                    RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND2_ADDR);
                 }
                 catch(Exception a)
                 {
@@ -1872,8 +1872,8 @@ namespace TeleStepper
                         Stand3UpDown.Value = Convert.ToInt32(stringspl[2]);
                     }
                     Stand3UpDown.ValueChanged += Stand3UpDown_ValueChanged;
-                    RunCmd(StandCmd.GO_TO_POS, 51);
-                    RunCmd(StandCmd.GET_STAND_STATUS, 51);
+                    RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND3_ADDR);
+                    RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND3_ADDR);
                 }
                 catch(Exception a)
                 {
@@ -1896,8 +1896,8 @@ namespace TeleStepper
 
                     }
                     Stand4UpDown.ValueChanged += Stand4UpDown_ValueChanged;
-                    RunCmd(StandCmd.GO_TO_POS, 52);
-                    RunCmd(StandCmd.GET_STAND_STATUS, 52);
+                    RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND4_ADDR);
+                    RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND4_ADDR);
                 }
                 catch (Exception a)
                 {
@@ -1919,8 +1919,8 @@ namespace TeleStepper
 
                     }
                     Stand5UpDown.ValueChanged += Stand5UpDown_ValueChanged;
-                    RunCmd(StandCmd.GO_TO_POS, 53);
-                    RunCmd(StandCmd.GET_STAND_STATUS, 53);
+                    RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND5_ADDR);
+                    RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND5_ADDR);
                 }
                 catch(Exception a)
                 {
@@ -1941,8 +1941,8 @@ namespace TeleStepper
                         Stand6UpDown.Value = Convert.ToInt32(stringspl[5]);
                     }
                     Stand6UpDown.ValueChanged += Stand6UpDown_ValueChanged;
-                    RunCmd(StandCmd.GO_TO_POS, 54);
-                    RunCmd(StandCmd.GET_STAND_STATUS, 54);
+                    RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND6_ADDR);
+                    RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND6_ADDR);
                 }
                 catch(Exception a)
                 {
@@ -1964,8 +1964,8 @@ namespace TeleStepper
 
                     }
                     Stand7UpDown.ValueChanged += Stand7UpDown_ValueChanged;
-                    RunCmd(StandCmd.GO_TO_POS, 55);
-                    RunCmd(StandCmd.GET_STAND_STATUS, 55);
+                    RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND7_ADDR);
+                    RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND7_ADDR);
                 }
                 catch(Exception a)
                 {
@@ -1987,8 +1987,8 @@ namespace TeleStepper
 
                     }
                     Stand8UpDown.ValueChanged += Stand8UpDown_ValueChanged;
-                    RunCmd(StandCmd.GO_TO_POS, 56);
-                    RunCmd(StandCmd.GET_STAND_STATUS, 56);
+                    RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND8_ADDR);
+                    RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND8_ADDR);
                 }
                 catch(Exception a)
                 {
@@ -2004,7 +2004,7 @@ namespace TeleStepper
             domainUpDownSpeaker.Enabled = false;
             buttonInitStands.Enabled = false;
             buttonLowerStands.Enabled = false;
-            RunCmd(StandCmd.WAIT_FOR_IDLE, 95);
+            RunCmd(StandCmd.WAIT_FOR_IDLE, StandCtrl.STAND_ALL_ADDR);
 
 
         }
@@ -2103,149 +2103,149 @@ namespace TeleStepper
                     standCtrl.InitStands();
                     break;
                 case StandCmd.GO_TO_POS:
-                    if (standCmdStruct.addr == 49)
+                    if (standCmdStruct.addr == StandCtrl.STAND1_ADDR)
                     {
                         waitingForEvent = true;
                         if (CeilingStands)
                         {
-                            standCtrl.StandsGoToPos((int)ReverseStand1UpDown.Value, 49);
+                            standCtrl.StandsGoToPos((int)ReverseStand1UpDown.Value, StandCtrl.STAND1_ADDR);
                         }
                         else
                         {
-                            standCtrl.StandsGoToPos((int)Stand1UpDown.Value, 49);
+                            standCtrl.StandsGoToPos((int)Stand1UpDown.Value, StandCtrl.STAND1_ADDR);
                         }
                     }
-                    else if (standCmdStruct.addr == 50)
+                    else if (standCmdStruct.addr == StandCtrl.STAND2_ADDR)
                     {
                         waitingForEvent = true;
                         if (CeilingStands)
                         {
-                            standCtrl.StandsGoToPos((int)ReverseStand2UpDown.Value, 50);
+                            standCtrl.StandsGoToPos((int)ReverseStand2UpDown.Value, StandCtrl.STAND2_ADDR);
                         }
                         else
                         {
-                            standCtrl.StandsGoToPos((int)Stand2UpDown.Value, 50);
+                            standCtrl.StandsGoToPos((int)Stand2UpDown.Value, StandCtrl.STAND2_ADDR);
                         }
                     }
-                    else if (standCmdStruct.addr == 65)
+                    else if (standCmdStruct.addr == StandCtrl.STAND_1_2_ADDR)
                     {
                         waitingForEvent = true;
                         if (CeilingStands)
                         {
-                            standCtrl.StandsGoToPos((int)ReverseStand2UpDown.Value, 65);
+                            standCtrl.StandsGoToPos((int)ReverseStand2UpDown.Value, StandCtrl.STAND_1_2_ADDR);
                         }
                         else
                         {
-                            standCtrl.StandsGoToPos((int)Stand2UpDown.Value, 65);
+                            standCtrl.StandsGoToPos((int)Stand2UpDown.Value, StandCtrl.STAND_1_2_ADDR);
                         }
                     }
-                    else if (standCmdStruct.addr == 51)
+                    else if (standCmdStruct.addr == StandCtrl.STAND3_ADDR)
                     {
                         waitingForEvent = true;
                         if (CeilingStands)
                         {
-                            standCtrl.StandsGoToPos((int)ReverseStand3UpDown.Value, 51);
+                            standCtrl.StandsGoToPos((int)ReverseStand3UpDown.Value, StandCtrl.STAND3_ADDR);
                         }
                         else
                         {
-                            standCtrl.StandsGoToPos((int)Stand3UpDown.Value, 51);
+                            standCtrl.StandsGoToPos((int)Stand3UpDown.Value, StandCtrl.STAND3_ADDR);
                         }
                     }
-                    else if (standCmdStruct.addr == 52)
+                    else if (standCmdStruct.addr == StandCtrl.STAND4_ADDR)
                     {
                         waitingForEvent = true;
                         if (CeilingStands)
                         {
-                            standCtrl.StandsGoToPos((int)ReverseStand4UpDown.Value, 52);
+                            standCtrl.StandsGoToPos((int)ReverseStand4UpDown.Value, StandCtrl.STAND4_ADDR);
                         }
                         else
                         {
-                            standCtrl.StandsGoToPos((int)Stand4UpDown.Value, 52);
+                            standCtrl.StandsGoToPos((int)Stand4UpDown.Value, StandCtrl.STAND4_ADDR);
                         }
                     }
-                    else if (standCmdStruct.addr == 67)
+                    else if (standCmdStruct.addr == StandCtrl.STAND_3_4_ADDR)
                     {
                         waitingForEvent = true;
                         if (CeilingStands)
                         {
-                            standCtrl.StandsGoToPos((int)ReverseStand4UpDown.Value, 67);
+                            standCtrl.StandsGoToPos((int)ReverseStand4UpDown.Value, StandCtrl.STAND_3_4_ADDR);
                         }
                         else
                         {
-                            standCtrl.StandsGoToPos((int)Stand4UpDown.Value, 67);
+                            standCtrl.StandsGoToPos((int)Stand4UpDown.Value, StandCtrl.STAND_3_4_ADDR);
                         }
                     }
-                    else if (standCmdStruct.addr == 53)
+                    else if (standCmdStruct.addr == StandCtrl.STAND5_ADDR)
                     {
                         waitingForEvent = true;
                         if (CeilingStands)
                         {
-                            standCtrl.StandsGoToPos((int)ReverseStand5UpDown.Value, 53);
+                            standCtrl.StandsGoToPos((int)ReverseStand5UpDown.Value, StandCtrl.STAND5_ADDR);
                         }
                         else
                         {
-                            standCtrl.StandsGoToPos((int)Stand5UpDown.Value, 53);
+                            standCtrl.StandsGoToPos((int)Stand5UpDown.Value, StandCtrl.STAND5_ADDR);
                         }
                     }
-                    else if (standCmdStruct.addr == 54)
+                    else if (standCmdStruct.addr == StandCtrl.STAND6_ADDR)
                     {
                         waitingForEvent = true;
                         if (CeilingStands)
                         {
-                            standCtrl.StandsGoToPos((int)ReverseStand6UpDown.Value, 54);
+                            standCtrl.StandsGoToPos((int)ReverseStand6UpDown.Value, StandCtrl.STAND6_ADDR);
                         }
                         else
                         {
-                            standCtrl.StandsGoToPos((int)Stand6UpDown.Value, 54);
+                            standCtrl.StandsGoToPos((int)Stand6UpDown.Value, StandCtrl.STAND6_ADDR);
                         }
                     }
-                    else if (standCmdStruct.addr == 69)
+                    else if (standCmdStruct.addr == StandCtrl.STAND_5_6_ADDR)
                     {
                         waitingForEvent = true;
                         if (CeilingStands)
                         {
-                            standCtrl.StandsGoToPos((int)ReverseStand6UpDown.Value, 69);
+                            standCtrl.StandsGoToPos((int)ReverseStand6UpDown.Value, StandCtrl.STAND_5_6_ADDR);
                         }
                         else
                         {
-                            standCtrl.StandsGoToPos((int)Stand6UpDown.Value, 69);
+                            standCtrl.StandsGoToPos((int)Stand6UpDown.Value, StandCtrl.STAND_5_6_ADDR);
                         }
                     }
-                    else if (standCmdStruct.addr == 55)
+                    else if (standCmdStruct.addr == StandCtrl.STAND7_ADDR)
                     {
                         waitingForEvent = true;
                         if (CeilingStands)
                         {
-                            standCtrl.StandsGoToPos((int)ReverseStand7UpDown.Value, 55);
+                            standCtrl.StandsGoToPos((int)ReverseStand7UpDown.Value, StandCtrl.STAND7_ADDR);
                         }
                         else
                         {
-                            standCtrl.StandsGoToPos((int)Stand7UpDown.Value, 55);
+                            standCtrl.StandsGoToPos((int)Stand7UpDown.Value, StandCtrl.STAND7_ADDR);
                         }
                     }
-                    else if (standCmdStruct.addr == 56)
+                    else if (standCmdStruct.addr == StandCtrl.STAND8_ADDR)
                     {
                         waitingForEvent = true;
                         if (CeilingStands)
                         {
-                            standCtrl.StandsGoToPos((int)ReverseStand8UpDown.Value, 56);
+                            standCtrl.StandsGoToPos((int)ReverseStand8UpDown.Value, StandCtrl.STAND8_ADDR);
                         }
                         else
                         {
-                            standCtrl.StandsGoToPos((int)Stand8UpDown.Value, 56);
+                            standCtrl.StandsGoToPos((int)Stand8UpDown.Value, StandCtrl.STAND8_ADDR);
                         }
 
                     }
-                    else if (standCmdStruct.addr == 71)
+                    else if (standCmdStruct.addr == StandCtrl.STAND_7_8_ADDR)
                     {
                         waitingForEvent = true;
                         if (CeilingStands)
                         {
-                            standCtrl.StandsGoToPos((int)ReverseStand8UpDown.Value, 71);
+                            standCtrl.StandsGoToPos((int)ReverseStand8UpDown.Value, StandCtrl.STAND_7_8_ADDR);
                         }
                         else
                         {
-                            standCtrl.StandsGoToPos((int)Stand8UpDown.Value, 71);
+                            standCtrl.StandsGoToPos((int)Stand8UpDown.Value, StandCtrl.STAND_7_8_ADDR);
                         }
 
                     }
@@ -2257,57 +2257,57 @@ namespace TeleStepper
                     break;
                 case StandCmd.GET_STAND_STATUS:
                     waitingForEvent = true;
-                    if (standCmdStruct.addr == 49)
+                    if (standCmdStruct.addr == StandCtrl.STAND1_ADDR)
                     {
-                        standCtrl.GetStandStatus(49);
+                        standCtrl.GetStandStatus(StandCtrl.STAND1_ADDR);
                     }
-                    else if (standCmdStruct.addr == 50)
+                    else if (standCmdStruct.addr == StandCtrl.STAND2_ADDR)
                     {
-                        standCtrl.GetStandStatus(50);
+                        standCtrl.GetStandStatus(StandCtrl.STAND2_ADDR);
                     }
-                    else if (standCmdStruct.addr == 65)
+                    else if (standCmdStruct.addr == StandCtrl.STAND_1_2_ADDR)
                     {
-                        standCtrl.GetStandStatus(49);
-                        standCtrl.GetStandStatus(50);
+                        standCtrl.GetStandStatus(StandCtrl.STAND1_ADDR);
+                        standCtrl.GetStandStatus(StandCtrl.STAND2_ADDR);
                     }
-                    else if (standCmdStruct.addr == 51)
+                    else if (standCmdStruct.addr == StandCtrl.STAND3_ADDR)
                     {
-                        standCtrl.GetStandStatus(51);
+                        standCtrl.GetStandStatus(StandCtrl.STAND3_ADDR);
                     }
-                    else if (standCmdStruct.addr == 52)
+                    else if (standCmdStruct.addr == StandCtrl.STAND4_ADDR)
                     {
-                        standCtrl.GetStandStatus(52);
+                        standCtrl.GetStandStatus(StandCtrl.STAND4_ADDR);
                     }
-                    else if (standCmdStruct.addr == 67)
+                    else if (standCmdStruct.addr == StandCtrl.STAND_3_4_ADDR)
                     {
-                        standCtrl.GetStandStatus(51);
-                        standCtrl.GetStandStatus(52);
+                        standCtrl.GetStandStatus(StandCtrl.STAND3_ADDR);
+                        standCtrl.GetStandStatus(StandCtrl.STAND4_ADDR);
                     }
-                    else if (standCmdStruct.addr == 53)
+                    else if (standCmdStruct.addr == StandCtrl.STAND5_ADDR)
                     {
-                        standCtrl.GetStandStatus(53);
+                        standCtrl.GetStandStatus(StandCtrl.STAND5_ADDR);
                     }
-                    else if (standCmdStruct.addr == 54)
+                    else if (standCmdStruct.addr == StandCtrl.STAND6_ADDR)
                     {
-                        standCtrl.GetStandStatus(54);
+                        standCtrl.GetStandStatus(StandCtrl.STAND6_ADDR);
                     }
-                    else if (standCmdStruct.addr == 69)
+                    else if (standCmdStruct.addr == StandCtrl.STAND_5_6_ADDR)
                     {
-                        standCtrl.GetStandStatus(53);
-                        standCtrl.GetStandStatus(54);
+                        standCtrl.GetStandStatus(StandCtrl.STAND5_ADDR);
+                        standCtrl.GetStandStatus(StandCtrl.STAND6_ADDR);
                     }
-                    else if (standCmdStruct.addr == 55)
+                    else if (standCmdStruct.addr == StandCtrl.STAND7_ADDR)
                     {
-                        standCtrl.GetStandStatus(55);
+                        standCtrl.GetStandStatus(StandCtrl.STAND7_ADDR);
                     }
-                    else if (standCmdStruct.addr == 56)
+                    else if (standCmdStruct.addr == StandCtrl.STAND8_ADDR)
                     {
-                        standCtrl.GetStandStatus(56);
+                        standCtrl.GetStandStatus(StandCtrl.STAND8_ADDR);
                     }
-                    else if (standCmdStruct.addr == 71)
+                    else if (standCmdStruct.addr == StandCtrl.STAND_7_8_ADDR)
                     {
-                        standCtrl.GetStandStatus(55);
-                        standCtrl.GetStandStatus(56);
+                        standCtrl.GetStandStatus(StandCtrl.STAND7_ADDR);
+                        standCtrl.GetStandStatus(StandCtrl.STAND8_ADDR);
                     }
                     break;
                 case StandCmd.ARE_INIT:
@@ -2443,7 +2443,7 @@ namespace TeleStepper
                     break;
 
                 case EventResult.GET_STAND_STATUS:
-                    if(standAddr == 49)
+                    if(standAddr == StandCtrl.STAND1_ADDR)
                     {
                         if (prevStandStatus[0] != standStatus[0])
                         {
@@ -2451,7 +2451,7 @@ namespace TeleStepper
                             Invalidate();
                         }
                     }
-                    else if(standAddr == 50)
+                    else if(standAddr == StandCtrl.STAND2_ADDR)
                     {
                         if (prevStandStatus[1] != standStatus[1])
                         {
@@ -2459,7 +2459,7 @@ namespace TeleStepper
                             Invalidate();
                         }
                     }
-                    else if(standAddr == 51)
+                    else if(standAddr == StandCtrl.STAND3_ADDR)
                     {
                         if (prevStandStatus[2] != standStatus[2])
                         {
@@ -2467,7 +2467,7 @@ namespace TeleStepper
                             Invalidate();
                         }
                     }
-                    else if(standAddr == 52)
+                    else if(standAddr == StandCtrl.STAND4_ADDR)
                     {
                         if (prevStandStatus[3] != standStatus[3])
                         {
@@ -2475,7 +2475,7 @@ namespace TeleStepper
                             Invalidate();
                         }
                     }
-                    else if(standAddr == 53)
+                    else if(standAddr == StandCtrl.STAND5_ADDR)
                     {
                         if (prevStandStatus[4] != standStatus[4])
                         {
@@ -2483,7 +2483,7 @@ namespace TeleStepper
                             Invalidate();
                         }
                     }
-                    else if(standAddr == 54)
+                    else if(standAddr == StandCtrl.STAND6_ADDR)
                     {
                         if (prevStandStatus[5] != standStatus[5])
                         {
@@ -2491,7 +2491,7 @@ namespace TeleStepper
                             Invalidate();
                         }
                     }
-                    else if(standAddr == 55)
+                    else if(standAddr == StandCtrl.STAND7_ADDR)
                     {
                         if (prevStandStatus[6] != standStatus[6])
                         {
@@ -2499,7 +2499,7 @@ namespace TeleStepper
                             Invalidate();
                         }
                     }
-                    else if(standAddr == 56)
+                    else if(standAddr == StandCtrl.STAND8_ADDR)
                     {
                         if (prevStandStatus[7] != standStatus[7])
                         {
@@ -2534,7 +2534,7 @@ namespace TeleStepper
                     break;
 
                 case EventResult.GET_STANDS_POS:
-                    if ((numStands > 0) && (standPos[0] <= 24) && (standPos[0] >= 0))
+                    if ((numStands > 0) && (standPos[0] <= StandCtrl.MAX_MOTOR_POS) && (standPos[0] >= 0))
                     {
                         Stand1UpDown.ValueChanged -= Stand1UpDown_ValueChanged;
                         if(CeilingStands)
@@ -2548,7 +2548,7 @@ namespace TeleStepper
                         Stand1UpDown.ValueChanged += Stand1UpDown_ValueChanged;
                     }
 
-                    if ((numStands > 1) && (standPos[1] <= 24) && (standPos[1] >= 0))
+                    if ((numStands > 1) && (standPos[1] <= StandCtrl.MAX_MOTOR_POS) && (standPos[1] >= 0))
                     {
                         Stand2UpDown.ValueChanged -= Stand2UpDown_ValueChanged;
                         if(CeilingStands)
@@ -2563,7 +2563,7 @@ namespace TeleStepper
                         Stand2UpDown.ValueChanged += Stand2UpDown_ValueChanged;
 
                     }
-                    if ((numStands > 2) && (standPos[2] <= 24) && (standPos[2] >= 0))
+                    if ((numStands > 2) && (standPos[2] <= StandCtrl.MAX_MOTOR_POS) && (standPos[2] >= 0))
                     {
                         Stand3UpDown.ValueChanged -= Stand3UpDown_ValueChanged;
                         if(CeilingStands)
@@ -2577,7 +2577,7 @@ namespace TeleStepper
                         Stand3UpDown.ValueChanged += Stand3UpDown_ValueChanged;
 
                     }
-                    if ((numStands > 3) && (standPos[3] <= 24) && (standPos[3] >= 0))
+                    if ((numStands > 3) && (standPos[3] <= StandCtrl.MAX_MOTOR_POS) && (standPos[3] >= 0))
                     {
                         Stand4UpDown.ValueChanged -= Stand4UpDown_ValueChanged;
                         if(CeilingStands)
@@ -2592,7 +2592,7 @@ namespace TeleStepper
                         Stand4UpDown.ValueChanged += Stand4UpDown_ValueChanged;
 
                     }
-                    if ((numStands > 4) && (standPos[4] <= 24) && (standPos[4] >= 0))
+                    if ((numStands > 4) && (standPos[4] <= StandCtrl.MAX_MOTOR_POS) && (standPos[4] >= 0))
                     {
                         Stand5UpDown.ValueChanged -= Stand5UpDown_ValueChanged;
                         if(CeilingStands)
@@ -2606,7 +2606,7 @@ namespace TeleStepper
                         Stand5UpDown.ValueChanged += Stand5UpDown_ValueChanged;
 
                     }
-                    if ((numStands > 5) && (standPos[5] <= 24) && (standPos[5] >= 0))
+                    if ((numStands > 5) && (standPos[5] <= StandCtrl.MAX_MOTOR_POS) && (standPos[5] >= 0))
                     {
                         Stand6UpDown.ValueChanged -= Stand6UpDown_ValueChanged;
                         if(CeilingStands)
@@ -2621,7 +2621,7 @@ namespace TeleStepper
                         Stand6UpDown.ValueChanged += Stand6UpDown_ValueChanged;
 
                     }
-                    if ((numStands > 6) && (standPos[6] <= 24) && (standPos[6] >= 0))
+                    if ((numStands > 6) && (standPos[6] <= StandCtrl.MAX_MOTOR_POS) && (standPos[6] >= 0))
                     {
                         Stand7UpDown.ValueChanged -= Stand7UpDown_ValueChanged;
                         if(CeilingStands)
@@ -2636,7 +2636,7 @@ namespace TeleStepper
                         Stand7UpDown.ValueChanged += Stand7UpDown_ValueChanged;
 
                     }
-                    if ((numStands > 7) && (standPos[7] <= 24) && (standPos[7] >= 0))
+                    if ((numStands > 7) && (standPos[7] <= StandCtrl.MAX_MOTOR_POS) && (standPos[7] >= 0))
                     {
                         Stand8UpDown.ValueChanged -= Stand8UpDown_ValueChanged;
                         if(CeilingStands)
@@ -2683,11 +2683,11 @@ namespace TeleStepper
             }
             else if (e.thisEvent == EVENT_GET_STAND_STATUS)
             {
-                if (e.standNum == 49)
+                if (e.standNum == StandCtrl.STAND1_ADDR)
                 {
-                    standAddr = 49;
+                    standAddr = StandCtrl.STAND1_ADDR;
                     standPos[0] = e.standPos[0];
-                    if (e.standStatus == 1)
+                    if (e.standStatus == StandEventArgs.STAND_MOVING_UP)
                     {
                         if(CeilingStand)
                         {
@@ -2698,7 +2698,7 @@ namespace TeleStepper
                             mainForm.standStatus[0] = StandStatus.MOVING_UP;
                         }
                     }
-                    else if (e.standStatus == 2)
+                    else if (e.standStatus == StandEventArgs.STAND_MOVING_DOWN)
                     {
                         if(CeilingStand)
                         {
@@ -2709,16 +2709,16 @@ namespace TeleStepper
                             mainForm.standStatus[0] = StandStatus.MOVING_DOWN;
                         }
                     }
-                    else if (e.standStatus == 0)
+                    else if (e.standStatus == StandEventArgs.STAND_IDLE)
                     {
                         mainForm.standStatus[0] = StandStatus.IDLE;
                     }
                 }
-                else if (e.standNum == 50)
+                else if (e.standNum == StandCtrl.STAND2_ADDR)
                 {
-                    standAddr = 50;
+                    standAddr = StandCtrl.STAND2_ADDR;
                     standPos[1] = e.standPos[1];
-                    if (e.standStatus == 1)
+                    if (e.standStatus == StandEventArgs.STAND_MOVING_UP)
                     {
                         if(CeilingStand)
                         {
@@ -2729,7 +2729,7 @@ namespace TeleStepper
                             mainForm.standStatus[1] = StandStatus.MOVING_UP;
                         }
                     }
-                    else if (e.standStatus == 2)
+                    else if (e.standStatus == StandEventArgs.STAND_MOVING_DOWN)
                     {
                         if(Properties.Settings.Default.ceilingMount)
                         {
@@ -2741,16 +2741,16 @@ namespace TeleStepper
 
                         }
                     }
-                    else if (e.standStatus == 0)
+                    else if (e.standStatus == StandEventArgs.STAND_IDLE)
                     {
                         mainForm.standStatus[1] = StandStatus.IDLE;
                     }
                 }
-                else if (e.standNum == 51)
+                else if (e.standNum == StandCtrl.STAND3_ADDR)
                 {
-                    standAddr = 51;
+                    standAddr = StandCtrl.STAND3_ADDR;
                     standPos[2] = e.standPos[2];
-                    if (e.standStatus == 1)
+                    if (e.standStatus == StandEventArgs.STAND_MOVING_UP)
                     {
                         if(CeilingStand)
                         {
@@ -2761,7 +2761,7 @@ namespace TeleStepper
                             mainForm.standStatus[2] = StandStatus.MOVING_UP;
                         }
                     }
-                    else if (e.standStatus == 2)
+                    else if (e.standStatus == StandEventArgs.STAND_MOVING_DOWN)
                     {
                         if(Properties.Settings.Default.ceilingMount)
                         {
@@ -2773,16 +2773,16 @@ namespace TeleStepper
 
                         }
                     }
-                    else if (e.standStatus == 0)
+                    else if (e.standStatus == StandEventArgs.STAND_IDLE)
                     {
                         mainForm.standStatus[2] = StandStatus.IDLE;
                     }
                 }
-                else if (e.standNum == 52)
+                else if (e.standNum == StandCtrl.STAND4_ADDR)
                 {
-                    standAddr = 52;
+                    standAddr = StandCtrl.STAND4_ADDR;
                     standPos[3] = e.standPos[3];
-                    if (e.standStatus == 1)
+                    if (e.standStatus == StandEventArgs.STAND_MOVING_UP)
                     {
                         if(CeilingStand)
                         {
@@ -2793,7 +2793,7 @@ namespace TeleStepper
                             mainForm.standStatus[3] = StandStatus.MOVING_UP;
                         }
                     }
-                    else if (e.standStatus == 2)
+                    else if (e.standStatus == StandEventArgs.STAND_MOVING_DOWN)
                     {
                         if(CeilingStand)
                         {
@@ -2805,16 +2805,16 @@ namespace TeleStepper
 
                         }
                     }
-                    else if (e.standStatus == 0)
+                    else if (e.standStatus == StandEventArgs.STAND_IDLE)
                     {
                         mainForm.standStatus[3] = StandStatus.IDLE;
                     }
                 }
-                else if (e.standNum == 53)
+                else if (e.standNum == StandCtrl.STAND5_ADDR)
                 {
-                    standAddr = 53;
+                    standAddr = StandCtrl.STAND5_ADDR;
                     standPos[4] = e.standPos[4];
-                    if (e.standStatus == 1)
+                    if (e.standStatus == StandEventArgs.STAND_MOVING_UP)
                     {
                         if(CeilingStand)
                         {
@@ -2825,7 +2825,7 @@ namespace TeleStepper
                             mainForm.standStatus[4] = StandStatus.MOVING_UP;
                         }
                     }
-                    else if (e.standStatus == 2)
+                    else if (e.standStatus == StandEventArgs.STAND_MOVING_DOWN)
                     {
                         if(CeilingStand)
                         {
@@ -2838,16 +2838,16 @@ namespace TeleStepper
                         }
 
                     }
-                    else if (e.standStatus == 0)
+                    else if (e.standStatus == StandEventArgs.STAND_IDLE)
                     {
                         mainForm.standStatus[4] = StandStatus.IDLE;
                     }
                 }
-                else if (e.standNum == 54)
+                else if (e.standNum == StandCtrl.STAND6_ADDR)
                 {
-                    standAddr = 54;
+                    standAddr = StandCtrl.STAND6_ADDR;
                     standPos[5] = e.standPos[5];
-                    if (e.standStatus == 1)
+                    if (e.standStatus == StandEventArgs.STAND_MOVING_UP)
                     {
                         if(CeilingStand)
                         {
@@ -2858,7 +2858,7 @@ namespace TeleStepper
                             mainForm.standStatus[5] = StandStatus.MOVING_UP;
                         }
                     }
-                    else if (e.standStatus == 2)
+                    else if (e.standStatus == StandEventArgs.STAND_MOVING_DOWN)
                     {
                         if(CeilingStand)
                         {
@@ -2872,16 +2872,16 @@ namespace TeleStepper
 
 
                     }
-                    else if (e.standStatus == 0)
+                    else if (e.standStatus == StandEventArgs.STAND_IDLE)
                     {
                         mainForm.standStatus[5] = StandStatus.IDLE;
                     }
                 }
-                else if (e.standNum == 55)
+                else if (e.standNum == StandCtrl.STAND7_ADDR)
                 {
-                    standAddr = 55;
+                    standAddr = StandCtrl.STAND7_ADDR;
                     standPos[6] = e.standPos[6];
-                    if (e.standStatus == 1)
+                    if (e.standStatus == StandEventArgs.STAND_MOVING_UP)
                     {
                         if(CeilingStand)
                         {
@@ -2892,7 +2892,7 @@ namespace TeleStepper
                             mainForm.standStatus[6] = StandStatus.MOVING_UP;
                         }
                     }
-                    else if (e.standStatus == 2)
+                    else if (e.standStatus == StandEventArgs.STAND_MOVING_DOWN)
                     {
                         if(CeilingStand)
                         {
@@ -2904,16 +2904,16 @@ namespace TeleStepper
 
                         }
                     }
-                    else if (e.standStatus == 0)
+                    else if (e.standStatus == StandEventArgs.STAND_IDLE)
                     {
                         mainForm.standStatus[6] = StandStatus.IDLE;
                     }
                 }
-                else if (e.standNum == 56)
+                else if (e.standNum == StandCtrl.STAND8_ADDR)
                 {
-                    standAddr = 56;
+                    standAddr = StandCtrl.STAND8_ADDR;
                     standPos[7] = e.standPos[7];
-                    if (e.standStatus == 1)
+                    if (e.standStatus == StandEventArgs.STAND_MOVING_UP)
                     {
                         if(CeilingStand)
                         {
@@ -2924,7 +2924,7 @@ namespace TeleStepper
                             mainForm.standStatus[7] = StandStatus.MOVING_UP;
                         }
                     }
-                    else if (e.standStatus == 2)
+                    else if (e.standStatus == StandEventArgs.STAND_MOVING_DOWN)
                     {
                         if(CeilingStand)
                         {
@@ -2936,7 +2936,7 @@ namespace TeleStepper
 
                         }
                     }
-                    else if (e.standStatus == 0)
+                    else if (e.standStatus == StandEventArgs.STAND_IDLE)
                     {
                         mainForm.standStatus[7] = StandStatus.IDLE;
                     }
@@ -3012,9 +3012,9 @@ namespace TeleStepper
             labelStandNotInit.Visible = true;
             labelStandNotInit.Text = "Stands Initializing";
             labelStandNotInit.ForeColor = Color.Blue;
-            RunCmd(StandCmd.INIT, 95);
-            RunCmd(StandCmd.WAIT_FOR_IDLE, 95);
-            RunCmd(StandCmd.GET_POS, 95);
+            RunCmd(StandCmd.INIT, StandCtrl.STAND_ALL_ADDR);
+            RunCmd(StandCmd.WAIT_FOR_IDLE, StandCtrl.STAND_ALL_ADDR);
+            RunCmd(StandCmd.GET_POS, StandCtrl.STAND_ALL_ADDR);
 
 
         }
@@ -3117,35 +3117,35 @@ namespace TeleStepper
         {
             if (standStatus[0] != StandStatus.IDLE)
             {
-                RunCmd(StandCmd.GET_STAND_STATUS, 49);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND1_ADDR);
             }
             if (standStatus[1] != StandStatus.IDLE)
             {
-                RunCmd(StandCmd.GET_STAND_STATUS, 50);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND2_ADDR);
             }
             if (standStatus[2] != StandStatus.IDLE)
             {
-                RunCmd(StandCmd.GET_STAND_STATUS, 51);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND3_ADDR);
             }
             if (standStatus[3] != StandStatus.IDLE)
             {
-                RunCmd(StandCmd.GET_STAND_STATUS, 52);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND4_ADDR);
             }
             if (standStatus[4] != StandStatus.IDLE)
             {
-                RunCmd(StandCmd.GET_STAND_STATUS, 53);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND5_ADDR);
             }
             if (standStatus[5] != StandStatus.IDLE)
             {
-                RunCmd(StandCmd.GET_STAND_STATUS, 54);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND6_ADDR);
             }
             if (standStatus[6] != StandStatus.IDLE)
             {
-                RunCmd(StandCmd.GET_STAND_STATUS, 55);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND7_ADDR);
             }
             if (standStatus[7] != StandStatus.IDLE)
             {
-                RunCmd(StandCmd.GET_STAND_STATUS, 56);
+                RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND8_ADDR);
             }
 
         }

@@ -115,12 +115,12 @@ namespace TeleStepper
         // ****************************************
         static void StandEvent(object sender, StandEventArgs e)
         {
-            if (e.thisEvent == 0)
+            if (e.thisEvent == StandCtrl.STAND_FOUND)
             {
                 standFound = true;
                 standBusy = false;
             }
-            else if(e.thisEvent == 1)
+            else if(e.thisEvent == StandCtrl.STAND_NOT_FOUND)
             {
                 standFound = false;
                 standBusy = false;
@@ -143,7 +143,7 @@ namespace TeleStepper
             standBusy = true;
 
             //Send the search command for stand 1
-            standCtrl.FindStand(49);
+            standCtrl.FindStand(StandCtrl.STAND1_ADDR);
 
             //Assure initial count is 0
             standNum = 0;
@@ -178,7 +178,7 @@ namespace TeleStepper
             }
 
             //Send the search command for stand 2
-            standCtrl.FindStand(50);
+            standCtrl.FindStand(StandCtrl.STAND2_ADDR);
 
             //Assure we reset the global variable standBusy to be true
             standBusy = true;
@@ -187,7 +187,7 @@ namespace TeleStepper
             standFound = false;
 
             //Send the search command for stand 2 again
-            standCtrl.FindStand(50);
+            standCtrl.FindStand(StandCtrl.STAND2_ADDR);
 
 
             //Wait until the callback sets busy to false, or the user presses the cancel button
@@ -224,7 +224,7 @@ namespace TeleStepper
             standFound = false;
 
             //Send the search command for stand 3
-            standCtrl.FindStand(51);
+            standCtrl.FindStand(StandCtrl.STAND3_ADDR);
 
 
             //Wait until the callback sets busy to false, or the user presses the cancel button
@@ -261,7 +261,7 @@ namespace TeleStepper
             standFound = false;
 
             //Send the search command for stand 4
-            standCtrl.FindStand(52);
+            standCtrl.FindStand(StandCtrl.STAND4_ADDR);
 
 
             //Wait until the callback sets busy to false, or the user presses the cancel button
@@ -298,7 +298,7 @@ namespace TeleStepper
             standFound = false;
 
             //Send the search command for stand 5
-            standCtrl.FindStand(53);
+            standCtrl.FindStand(StandCtrl.STAND5_ADDR);
 
 
             //Wait until the callback sets busy to false, or the user presses the cancel button
@@ -337,7 +337,7 @@ namespace TeleStepper
             standFound = false;
 
             //Send the search command for stand 6
-            standCtrl.FindStand(54);
+            standCtrl.FindStand(StandCtrl.STAND6_ADDR);
 
 
             //Wait until the callback sets busy to false, or the user presses the cancel button
@@ -374,7 +374,7 @@ namespace TeleStepper
             standFound = false;
 
             //Send the search command for stand 7
-            standCtrl.FindStand(55);
+            standCtrl.FindStand(StandCtrl.STAND7_ADDR);
 
 
             //Wait until the callback sets busy to false, or the user presses the cancel button
@@ -412,7 +412,7 @@ namespace TeleStepper
             standFound = false;
 
             //Send the search command for stand 8
-            standCtrl.FindStand(56);
+            standCtrl.FindStand(StandCtrl.STAND8_ADDR);
 
 
             //Wait until the callback sets busy to false, or the user presses the cancel button
@@ -677,7 +677,7 @@ namespace TeleStepper
 
             labelStandsFound.Visible = true;
 
-            if(standNum > 8)
+            if(standNum > MAX_STANDS)
             {
                 standNum--;
             }

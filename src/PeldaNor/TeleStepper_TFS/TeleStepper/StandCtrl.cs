@@ -241,7 +241,7 @@ namespace TeleStepper
             SendComCmd("TR", STAND_ALL_ADDR);
             SendComCmd("TR", STAND_ALL_ADDR);
             // send a broadcast to all stands to set absolute mode 
-            if (SendComCmd("ZR", STAND_ALL_ADDR) != 0)
+            if (SendComCmd("ZR", STAND_ALL_ADDR) != OK)
             {
                 eventArgs.thisEvent = STAND_ERROR;
                 eventArgs.standNum = STAND_ALL_ADDR;
@@ -319,7 +319,7 @@ namespace TeleStepper
             // query each stand
             if (numStands > 0)
             {
-                if (SendComCmd("?0", STAND1_ADDR) == 0)
+                if (SendComCmd("?0", STAND1_ADDR) == OK)
                 {
                     try
                     {
@@ -343,7 +343,7 @@ namespace TeleStepper
             }
             if (numStands > 1)
             {
-                if (SendComCmd("?0", STAND2_ADDR) == 0)
+                if (SendComCmd("?0", STAND2_ADDR) == OK)
                 {
                     try
                     {
@@ -368,7 +368,7 @@ namespace TeleStepper
             if (numStands > 2)
             {
                 // query each stand
-                if (SendComCmd("?0", STAND3_ADDR) == 0)
+                if (SendComCmd("?0", STAND3_ADDR) == OK)
                 {
                     try
                     {
@@ -392,7 +392,7 @@ namespace TeleStepper
             }
             if (numStands > 3)
             {
-                if (SendComCmd("?0", STAND4_ADDR) == 0)
+                if (SendComCmd("?0", STAND4_ADDR) == OK)
                 {
                     try
                     {
@@ -417,7 +417,7 @@ namespace TeleStepper
             if (numStands > 4)
             {
                 // query each stand
-                if (SendComCmd("?0", STAND5_ADDR) == 0)
+                if (SendComCmd("?0", STAND5_ADDR) == OK)
                 {
                     try
                     {
@@ -441,7 +441,7 @@ namespace TeleStepper
             }
             if (numStands > 5)
             {
-                if (SendComCmd("?0", STAND6_ADDR) == 0)
+                if (SendComCmd("?0", STAND6_ADDR) == OK)
                 {
                     try
                     {
@@ -466,7 +466,7 @@ namespace TeleStepper
             if (numStands > 6)
             {
                 // query each stand
-                if (SendComCmd("?0", STAND7_ADDR) == 0)
+                if (SendComCmd("?0", STAND7_ADDR) == OK)
                 {
                     try
                     {
@@ -490,7 +490,7 @@ namespace TeleStepper
             }
             if (numStands > 7)
             {
-                if (SendComCmd("?0", STAND8_ADDR) == 0)
+                if (SendComCmd("?0", STAND8_ADDR) == OK)
                 {
                     try
                     {
@@ -531,7 +531,7 @@ namespace TeleStepper
             if (stand == STAND1_ADDR)
             {
                 eventArgs.standNum = STAND1_ADDR;
-                if (SendComCmd("?0", STAND1_ADDR) == 0)
+                if (SendComCmd("?0", STAND1_ADDR) == OK)
                 {
                     try
                     {
@@ -566,7 +566,7 @@ namespace TeleStepper
             else if (stand == STAND2_ADDR)
             {
                 eventArgs.standNum = STAND2_ADDR;
-                if (SendComCmd("?0", STAND2_ADDR) == 0)
+                if (SendComCmd("?0", STAND2_ADDR) == OK)
                 {
                     try
                     {
@@ -601,7 +601,7 @@ namespace TeleStepper
             else if (stand == STAND3_ADDR)
             {
                 eventArgs.standNum = STAND3_ADDR;
-                if (SendComCmd("?0", STAND3_ADDR) == 0)
+                if (SendComCmd("?0", STAND3_ADDR) == OK)
                 {
                     try
                     {
@@ -636,7 +636,7 @@ namespace TeleStepper
             else if (stand == STAND4_ADDR)
             {
                 eventArgs.standNum = STAND4_ADDR;
-                if (SendComCmd("?0", STAND4_ADDR) == 0)
+                if (SendComCmd("?0", STAND4_ADDR) == OK)
                 {
                     try
                     {
@@ -671,7 +671,7 @@ namespace TeleStepper
             else if (stand == STAND5_ADDR)
             {
                 eventArgs.standNum = STAND5_ADDR;
-                if (SendComCmd("?0", STAND5_ADDR) == 0)
+                if (SendComCmd("?0", STAND5_ADDR) == OK)
                 {
                     try
                     {
@@ -706,7 +706,7 @@ namespace TeleStepper
             else if (stand == STAND6_ADDR)
             {
                 eventArgs.standNum = STAND6_ADDR;
-                if (SendComCmd("?0", STAND6_ADDR) == 0)
+                if (SendComCmd("?0", STAND6_ADDR) == OK)
                 {
                     try
                     {
@@ -741,7 +741,7 @@ namespace TeleStepper
             else if (stand == STAND7_ADDR)
             {
                 eventArgs.standNum = STAND7_ADDR;
-                if (SendComCmd("?0", STAND7_ADDR) == 0)
+                if (SendComCmd("?0", STAND7_ADDR) == OK)
                 {
                     try
                     {
@@ -776,7 +776,7 @@ namespace TeleStepper
             else if(stand == STAND8_ADDR)
             {
                 eventArgs.standNum = STAND8_ADDR;
-                if (SendComCmd("?0", STAND8_ADDR) == 0)
+                if (SendComCmd("?0", STAND8_ADDR) == OK)
                 {
                     try
                     {
@@ -823,7 +823,7 @@ namespace TeleStepper
         /// <returns>null if there was an error, the string received on success</returns>
         public string SendCmd(byte stand, string cmd)
         {
-            if (SendComCmd(cmd, stand) != 0)
+            if (SendComCmd(cmd, stand) != OK)
             {
                 return null;
             }
@@ -842,7 +842,7 @@ namespace TeleStepper
             if (numStands > 0)
             {
                 // check to see if the device is really there
-                if (SendComCmd("D0R", STAND1_ADDR) != 0)
+                if (SendComCmd("D0R", STAND1_ADDR) != OK)
                 {
                     eventArgs.thisEvent = STAND_ERROR;
                     eventArgs.standNum = STAND1_ADDR;
@@ -854,7 +854,7 @@ namespace TeleStepper
             if (numStands > 1 && standInit)
             {
                 // check to see if the device is really there
-                if (SendComCmd("D0R", STAND2_ADDR) != 0)
+                if (SendComCmd("D0R", STAND2_ADDR) != OK)
                 {
                     eventArgs.thisEvent = STAND_ERROR;
                     eventArgs.standNum = STAND2_ADDR;
@@ -866,7 +866,7 @@ namespace TeleStepper
             if (numStands > 2 && standInit)
             {
                 // check to see if the device is really there
-                if (SendComCmd("D0R", STAND3_ADDR) != 0)
+                if (SendComCmd("D0R", STAND3_ADDR) != OK)
                 {
                     eventArgs.thisEvent = STAND_ERROR;
                     eventArgs.standNum = STAND3_ADDR;
@@ -878,7 +878,7 @@ namespace TeleStepper
             if (numStands > 3 && standInit)
             {
                 // check to see if the device is really there
-                if (SendComCmd("D0R", STAND4_ADDR) != 0)
+                if (SendComCmd("D0R", STAND4_ADDR) != OK)
                 {
                     eventArgs.thisEvent = STAND_ERROR;
                     eventArgs.standNum = STAND4_ADDR;
@@ -889,7 +889,7 @@ namespace TeleStepper
             if (numStands > 4 && standInit)
             {
                 // check to see if the device is really there
-                if (SendComCmd("D0R", STAND5_ADDR) != 0)
+                if (SendComCmd("D0R", STAND5_ADDR) != OK)
                 {
                     eventArgs.thisEvent = STAND_ERROR;
                     eventArgs.standNum = STAND5_ADDR;
@@ -901,7 +901,7 @@ namespace TeleStepper
             if (numStands > 5 && standInit)
             {
                 // check to see if the device is really there
-                if (SendComCmd("D0R", STAND6_ADDR) != 0)
+                if (SendComCmd("D0R", STAND6_ADDR) != OK)
                 {
                     eventArgs.thisEvent = STAND_ERROR;
                     eventArgs.standNum = STAND6_ADDR;
@@ -913,7 +913,7 @@ namespace TeleStepper
             if (numStands > 6 && standInit)
             {
                 // check to see if the device is really there
-                if (SendComCmd("D0R", STAND7_ADDR) != 0)
+                if (SendComCmd("D0R", STAND7_ADDR) != OK)
                 {
                     eventArgs.thisEvent = STAND_ERROR;
                     eventArgs.standNum = STAND7_ADDR;
@@ -925,7 +925,7 @@ namespace TeleStepper
             if (numStands > 7 && standInit)
             {
                 // check to see if the device is really there
-                if (SendComCmd("D0R", STAND8_ADDR) != 0)
+                if (SendComCmd("D0R", STAND8_ADDR) != OK)
                 {
                     eventArgs.thisEvent = STAND_ERROR;
                     eventArgs.standNum = STAND8_ADDR;
@@ -960,7 +960,7 @@ namespace TeleStepper
             if (numStands > 0)
             {
                 timeOutCount = 0;
-                if (SendComCmd("Q", STAND1_ADDR) != 0)
+                if (SendComCmd("Q", STAND1_ADDR) != OK)
                 {
                     eventArgs.thisEvent = STAND_ERROR;
                     eventArgs.standNum = STAND1_ADDR;
@@ -987,7 +987,7 @@ namespace TeleStepper
             if (numStands > 1)
             {
                 timeOutCount = 0;
-                if (SendComCmd("Q", STAND2_ADDR) != 0)
+                if (SendComCmd("Q", STAND2_ADDR) != OK)
                 {
                     eventArgs.thisEvent = STAND_ERROR;
                     eventArgs.standNum = STAND2_ADDR;
@@ -1015,7 +1015,7 @@ namespace TeleStepper
             if (numStands > 2)
             {
                 timeOutCount = 0;
-                if (SendComCmd("Q", STAND3_ADDR) != 0)
+                if (SendComCmd("Q", STAND3_ADDR) != OK)
                 {
                     eventArgs.thisEvent = STAND_ERROR;
                     eventArgs.standNum = STAND3_ADDR;
@@ -1043,7 +1043,7 @@ namespace TeleStepper
             if (numStands > 3)
             {
                 timeOutCount = 0;
-                if (SendComCmd("Q", STAND4_ADDR) != 0)
+                if (SendComCmd("Q", STAND4_ADDR) != OK)
                 {
                     eventArgs.thisEvent = STAND_ERROR;
                     eventArgs.standNum = STAND4_ADDR;
@@ -1070,7 +1070,7 @@ namespace TeleStepper
             if (numStands > 4)
             {
                 timeOutCount = 0;
-                if (SendComCmd("Q", STAND5_ADDR) != 0)
+                if (SendComCmd("Q", STAND5_ADDR) != OK)
                 {
                     eventArgs.thisEvent = STAND_ERROR;
                     eventArgs.standNum = STAND5_ADDR;
@@ -1096,7 +1096,7 @@ namespace TeleStepper
             if (numStands > 5)
             {
                 timeOutCount = 0;
-                if (SendComCmd("Q", STAND6_ADDR) != 0)
+                if (SendComCmd("Q", STAND6_ADDR) != OK)
                 {
                     eventArgs.thisEvent = STAND_ERROR;
                     eventArgs.standNum = STAND6_ADDR;
@@ -1122,7 +1122,7 @@ namespace TeleStepper
             if (numStands > 6)
             {
                 timeOutCount = 0;
-                if (SendComCmd("Q", STAND7_ADDR) != 0)
+                if (SendComCmd("Q", STAND7_ADDR) != OK)
                 {
                     eventArgs.thisEvent = STAND_ERROR;
                     eventArgs.standNum = STAND7_ADDR;
@@ -1149,7 +1149,7 @@ namespace TeleStepper
             if (numStands > 7)
             {
                 timeOutCount = 0;
-                if (SendComCmd("Q", STAND8_ADDR) != 0)
+                if (SendComCmd("Q", STAND8_ADDR) != OK)
                 {
                     eventArgs.thisEvent = STAND_ERROR;
                     eventArgs.standNum = STAND8_ADDR;
@@ -1193,7 +1193,7 @@ namespace TeleStepper
                 eventArgs.standNum = addr;
                 eventArgs.thisEvent = STAND_NOT_FOUND;
                 OnStandEvent(eventArgs);
-                return 0;
+                return OK;
             }
 
             cancelSearch = false;
@@ -1210,10 +1210,10 @@ namespace TeleStepper
                 eventArgs.standNum = addr;
                 eventArgs.thisEvent = STAND_NOT_FOUND;
                 OnStandEvent(eventArgs);
-                return 0;
+                return OK;
 
             }
-            return 0;
+            return OK;
         }
 
 
@@ -1244,7 +1244,7 @@ namespace TeleStepper
             {
                 {
                     /**** point all the stands into ABSOLUTE mode ****/
-                    if (SendComCmd("TR", standAddr) != 0)
+                    if (SendComCmd("TR", standAddr) != OK)
                     {
                         eventArgs.thisEvent = STAND_ERROR;
                         eventArgs.standNum = STAND_ALL_ADDR;
@@ -1301,7 +1301,7 @@ namespace TeleStepper
                         cmd += motorSteps[pos].ToString();
                         // the last char is the case sensitive command
                         cmd += "R";
-                        if (SendComCmd(cmd, standAddr) != 0)
+                        if (SendComCmd(cmd, standAddr) != OK)
                         {
                             eventArgs.thisEvent = STAND_ERROR;
                             eventArgs.standNum = standAddr;
@@ -1328,7 +1328,7 @@ namespace TeleStepper
                 return INVALID_ARG;
             }
 
-            return 0;
+            return OK;
         }
 
         
