@@ -292,10 +292,9 @@ namespace TeleStepper
 
             for (i = 0; i < motorSteps.Length - 1; i++)
             {
-                int j = i;
-                if (pos > motorSteps[j] && pos < motorSteps[j + 1])
+                if (pos > motorSteps[i] && pos < motorSteps[i + 1])
                 {
-                    if (Math.Abs(pos - motorSteps[j]) < Math.Abs(pos - motorSteps[j + 1]))
+                    if (Math.Abs(pos - motorSteps[i]) < Math.Abs(pos - motorSteps[i + 1]))
                     {
                         return i;
                     }
@@ -1364,7 +1363,7 @@ namespace TeleStepper
         private int SendComCmd(string cmd, byte addr)
         {
             byte[] txt = new byte[15];
-            byte[] ascii = new byte[10];
+            byte[] ascii;
 
             lastCmd = cmd;
             lastAddr = addr;
@@ -1565,7 +1564,6 @@ namespace TeleStepper
         /// </summary>
         private void serPortWrite(byte[] txt, int num)
         {
-            string sendStr = System.Text.Encoding.UTF8.GetString(txt);
             try
             {
                 serPort.Write(txt, 0, num);
