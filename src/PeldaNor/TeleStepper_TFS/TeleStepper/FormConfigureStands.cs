@@ -13,11 +13,11 @@ namespace TeleStepper
         // **************************
         // Constructor
         // **************************
-        public FormConfigureStands(MainForm refOfForm, StandCtrl refOfForm2)
+        public FormConfigureStands(MainForm refOfForm, StandCtrl refOfStandCtrl)
         {
             InitializeComponent();
 
-            standCtrl = refOfForm2;
+            standCtrl = refOfStandCtrl;
 
             checkBoxCeilingMount.Checked = Properties.Settings.Default.ceilingMount;
             checkBoxCeilingMount.CheckedChanged += new EventHandler(checkBoxCeilingMount_CheckedChanged);

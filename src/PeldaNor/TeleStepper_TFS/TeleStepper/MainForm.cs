@@ -186,24 +186,24 @@ namespace TeleStepper
    
         public void PopulateSpeakerBox()
         {
-            String[] stringspl = {"Preset 1"};
-            String sqlResults;
+            String[] presetNames = {"Preset 1"};
+            String presetList;
 
-            sqlResults = formDataBase.GetPresetList();
+            presetList = formDataBase.GetPresetList();
             // Mono keeps the old index after Clear and then throws on SelectedIndex
             domainUpDownSpeaker.SelectedIndex = -1;
             domainUpDownSpeaker.Items.Clear();
 
             try
             {
-                stringspl = sqlResults.Split(',');
+                presetNames = presetList.Split(',');
             }
             catch (Exception e)
             {
                 MessageBox.Show(e.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            stringspl[stringspl.Length - 1] = null;
-            foreach (string spk in stringspl)
+            presetNames[presetNames.Length - 1] = null;
+            foreach (string spk in presetNames)
             {
                 if (spk != null)
                 {
@@ -1094,7 +1094,7 @@ namespace TeleStepper
 
             if(CeilingStands)
             {
-                stand2Rect.Y = base2Rect.Y + BASE_HEIGTH; ;
+                stand2Rect.Y = base2Rect.Y + BASE_HEIGTH;
                 stand2Rect.Height = ((int)ReverseStand2UpDown.Value + 1) * STAND_HEIGTH_INCR;
 
             }
@@ -1136,7 +1136,7 @@ namespace TeleStepper
 
             if(CeilingStands)
             {
-                stand5Rect.Y = base5Rect.Y + BASE_HEIGTH; ;
+                stand5Rect.Y = base5Rect.Y + BASE_HEIGTH;
                 stand5Rect.Height = ((int)ReverseStand5UpDown.Value + 1) * STAND_HEIGTH_INCR;
                
             }
@@ -1197,7 +1197,7 @@ namespace TeleStepper
                 glass1Rect.X = stand1Rect.X - STAND_HEIGTH_INCR;
                 if (CeilingStands)
                 {
-                    glass1Rect.Y = stand1Rect.Y + stand1Rect.Height; ;
+                    glass1Rect.Y = stand1Rect.Y + stand1Rect.Height;
                 }
                 else
                 {
@@ -1794,7 +1794,7 @@ namespace TeleStepper
         private void buttonGoSpeaker_Click(object sender, EventArgs e)
         {
             String LocalSpeaker;
-            String[] stringspl = new String[10];
+            String[] presetPositions;
             bool CeilingStands;
             CeilingStands = Properties.Settings.Default.ceilingMount;
             goToPreset = true;
@@ -1802,7 +1802,7 @@ namespace TeleStepper
 
             try
             {
-                stringspl = LocalSpeaker.Split(' ');
+                presetPositions = LocalSpeaker.Split(' ');
             }
             catch(Exception a)
             {
@@ -1818,11 +1818,11 @@ namespace TeleStepper
                     Stand1UpDown.ValueChanged -= Stand1UpDown_ValueChanged;
                     if(CeilingStands)
                     {
-                        ReverseStand1UpDown.Value = Convert.ToInt32(stringspl[0]);
+                        ReverseStand1UpDown.Value = Convert.ToInt32(presetPositions[0]);
                     }
                     else
                     {
-                        Stand1UpDown.Value = Convert.ToInt32(stringspl[0]);
+                        Stand1UpDown.Value = Convert.ToInt32(presetPositions[0]);
                     }
                     Stand1UpDown.ValueChanged += Stand1UpDown_ValueChanged;
                     RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND1_ADDR);
@@ -1842,11 +1842,11 @@ namespace TeleStepper
                     Stand2UpDown.ValueChanged -= Stand2UpDown_ValueChanged;
                     if(CeilingStands)
                     {
-                        ReverseStand2UpDown.Value = Convert.ToInt32(stringspl[1]);
+                        ReverseStand2UpDown.Value = Convert.ToInt32(presetPositions[1]);
                     }
                     else
                     {
-                        Stand2UpDown.Value = Convert.ToInt32(stringspl[1]);
+                        Stand2UpDown.Value = Convert.ToInt32(presetPositions[1]);
 
                     }
                     Stand2UpDown.ValueChanged += Stand2UpDown_ValueChanged;
@@ -1865,11 +1865,11 @@ namespace TeleStepper
                     Stand3UpDown.ValueChanged -= Stand3UpDown_ValueChanged;
                     if (CeilingStands)
                     {
-                        ReverseStand3UpDown.Value = Convert.ToInt32(stringspl[2]);
+                        ReverseStand3UpDown.Value = Convert.ToInt32(presetPositions[2]);
                     }
                     else
                     {
-                        Stand3UpDown.Value = Convert.ToInt32(stringspl[2]);
+                        Stand3UpDown.Value = Convert.ToInt32(presetPositions[2]);
                     }
                     Stand3UpDown.ValueChanged += Stand3UpDown_ValueChanged;
                     RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND3_ADDR);
@@ -1888,11 +1888,11 @@ namespace TeleStepper
                     Stand4UpDown.ValueChanged -= Stand4UpDown_ValueChanged;
                     if(CeilingStands)
                     {
-                        ReverseStand4UpDown.Value = Convert.ToInt32(stringspl[3]);
+                        ReverseStand4UpDown.Value = Convert.ToInt32(presetPositions[3]);
                     }
                     else
                     {
-                        Stand4UpDown.Value = Convert.ToInt32(stringspl[3]);
+                        Stand4UpDown.Value = Convert.ToInt32(presetPositions[3]);
 
                     }
                     Stand4UpDown.ValueChanged += Stand4UpDown_ValueChanged;
@@ -1911,11 +1911,11 @@ namespace TeleStepper
                     Stand5UpDown.ValueChanged -= Stand5UpDown_ValueChanged;
                     if (CeilingStands)
                     {
-                        ReverseStand5UpDown.Value = Convert.ToInt32(stringspl[4]);
+                        ReverseStand5UpDown.Value = Convert.ToInt32(presetPositions[4]);
                     }
                     else
                     {
-                        Stand5UpDown.Value = Convert.ToInt32(stringspl[4]);
+                        Stand5UpDown.Value = Convert.ToInt32(presetPositions[4]);
 
                     }
                     Stand5UpDown.ValueChanged += Stand5UpDown_ValueChanged;
@@ -1934,11 +1934,11 @@ namespace TeleStepper
                     Stand6UpDown.ValueChanged -= Stand6UpDown_ValueChanged;
                     if (CeilingStands)
                     {
-                        ReverseStand6UpDown.Value = Convert.ToInt32(stringspl[5]);
+                        ReverseStand6UpDown.Value = Convert.ToInt32(presetPositions[5]);
                     }
                     else
                     {
-                        Stand6UpDown.Value = Convert.ToInt32(stringspl[5]);
+                        Stand6UpDown.Value = Convert.ToInt32(presetPositions[5]);
                     }
                     Stand6UpDown.ValueChanged += Stand6UpDown_ValueChanged;
                     RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND6_ADDR);
@@ -1956,11 +1956,11 @@ namespace TeleStepper
                     Stand7UpDown.ValueChanged -= Stand7UpDown_ValueChanged;
                     if (CeilingStands)
                     {
-                        ReverseStand7UpDown.Value = Convert.ToInt32(stringspl[6]);
+                        ReverseStand7UpDown.Value = Convert.ToInt32(presetPositions[6]);
                     }
                     else
                     {
-                        Stand7UpDown.Value = Convert.ToInt32(stringspl[6]);
+                        Stand7UpDown.Value = Convert.ToInt32(presetPositions[6]);
 
                     }
                     Stand7UpDown.ValueChanged += Stand7UpDown_ValueChanged;
@@ -1979,11 +1979,11 @@ namespace TeleStepper
                     Stand8UpDown.ValueChanged -= Stand8UpDown_ValueChanged;
                     if (CeilingStands)
                     {
-                        ReverseStand8UpDown.Value = Convert.ToInt32(stringspl[7]);
+                        ReverseStand8UpDown.Value = Convert.ToInt32(presetPositions[7]);
                     }
                     else
                     {
-                        Stand8UpDown.Value = Convert.ToInt32(stringspl[7]);
+                        Stand8UpDown.Value = Convert.ToInt32(presetPositions[7]);
 
                     }
                     Stand8UpDown.ValueChanged += Stand8UpDown_ValueChanged;

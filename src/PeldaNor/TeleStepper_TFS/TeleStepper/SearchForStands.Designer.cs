@@ -90,7 +90,7 @@ namespace TeleStepper
             this.buttonCloseSearchForStandForm.TabIndex = 5;
             this.buttonCloseSearchForStandForm.Text = "Close Window";
             this.buttonCloseSearchForStandForm.UseVisualStyleBackColor = true;
-            this.buttonCloseSearchForStandForm.Click += new System.EventHandler(this.buttonCloseSearForStandForm_Click);
+            this.buttonCloseSearchForStandForm.Click += new System.EventHandler(this.buttonCloseSearchForStandForm_Click);
             // 
             // labelStandsFound
             // 

@@ -21,13 +21,13 @@ namespace TeleStepper
         // **************************
         // Constructor
         // **************************
-        public FormSearchForStands(MainForm refOfForm, StandCtrl refOfForm2)
+        public FormSearchForStands(MainForm refOfForm, StandCtrl refOfStandCtrl)
         {
             InitializeComponent();
 
             //put in a reference to the main form class
             mainForm = refOfForm;
-            standCtrl = refOfForm2;
+            standCtrl = refOfStandCtrl;
 
             //subscribe to the stand event in case a stand is found
             standCtrl.StandEvent += new EventHandler<StandEventArgs>(StandEvent);
@@ -631,7 +631,7 @@ namespace TeleStepper
         //********************************************
         // Close window button
         //********************************************
-        private void buttonCloseSearForStandForm_Click(object sender, EventArgs e)
+        private void buttonCloseSearchForStandForm_Click(object sender, EventArgs e)
         {
             Close();
         }
