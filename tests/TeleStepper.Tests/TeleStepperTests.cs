@@ -8,9 +8,9 @@ using Xunit;
 
 namespace TeleStepper.Tests
 {
-    // The jobs on the stand-in of three stands that stubs/run-with-stands.sh starts, in this order.
+    // What the program does, on the stand-in of three stands that stubs/run-with-stands.sh starts, in this order.
     [TestCaseOrderer("TeleStepper.Tests.DeclarationOrderer", "TeleStepper.Tests")]
-    public class JobTests : IClassFixture<ProgramFixture>
+    public class TeleStepperTests : IClassFixture<ProgramFixture>
     {
         const byte STAND1 = StandCtrl.STAND1_ADDR;
         const byte STAND2 = StandCtrl.STAND2_ADDR;
@@ -24,7 +24,7 @@ namespace TeleStepper.Tests
         List<int> events = new List<int>();
         StandEventArgs last;
 
-        public JobTests(ProgramFixture fixture)
+        public TeleStepperTests(ProgramFixture fixture)
         {
             program = fixture;
             standCtrl.StandEvent += (sender, e) => { events.Add(e.thisEvent); last = e; };
