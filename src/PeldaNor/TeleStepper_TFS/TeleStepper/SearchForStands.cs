@@ -772,8 +772,6 @@ namespace TeleStepper
             {
                 labelNoComPorts.Visible = false;
 
-                int i;
-
                 foreach (string s in ports)
                 {
                     comboBoxComPort.Items.Add(s);
@@ -783,22 +781,6 @@ namespace TeleStepper
                 if (comboBoxComPort.Items.Count >= 1)
                 {
                     comboBoxComPort.SelectedIndex = Math.Max(0, comboBoxComPort.Items.IndexOf(Properties.Settings.Default.comPort));
-                }
-
-
-                //Select the combobox that was recently selected or is available
-                i = 0;
-
-                foreach (string s in comboBoxComPort.Items)
-                {
-
-                    if (s == Properties.Settings.Default.comPort)
-                    {
-                        comboBoxComPort.SelectedIndex = i;
-                        break;
-                    }
-                    i++;
-
                 }
 
 
