@@ -77,6 +77,8 @@ namespace TeleStepper.Tests
 
             FormSearchForStands search = program.Ui(() => Application.OpenForms.OfType<FormSearchForStands>().Single());
             Assert.True(program.Ui(() => search.Visible));
+            Label version = program.Find<Label>(program.MainForm, "labelVer");
+            Assert.True(program.Ui(() => program.MainForm.ClientRectangle.Contains(version.Location)));
             ComboBox ports = program.Find<ComboBox>(search, "comboBoxComPort");
             Assert.Equal(Environment.GetEnvironmentVariable("STANDS_PORT"), program.Ui(() => (string)ports.SelectedItem));
             Assert.True(standCtrl.IsComPortOpen());
@@ -210,6 +212,21 @@ namespace TeleStepper.Tests
             ClickAndWaitForIdle("buttonGoSpeaker");
 
             Assert.Equal(new[] { 0, 0, 6 }, StandPositions());
+
+            // a value out of range for stand 2: MainForm's message, then stand 2's up/down still moves it (and its pair)
+            program.Ui(() => { dataBase.AddRow(new[] { "0", "Too High", "3", "30", "6", null, null, null, null, null }); return true; });
+            program.Ui(() => program.Find<DomainUpDown>(program.MainForm, "domainUpDownSpeaker").Text = "Too High");
+            Button go = program.Find<Button>(program.MainForm, "buttonGoSpeaker");
+            bool clicked = false;
+            program.Ui(() => program.MainForm.BeginInvoke(new Action(() => { go.PerformClick(); clicked = true; })));
+            Form message = null;
+            Assert.True(ProgramFixture.WaitFor(() => (message = program.Ui(() => Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Text == "Exception"))) != null, 10));
+            program.Ui(() => { message.Close(); return true; });
+            Assert.True(ProgramFixture.WaitFor(() => clicked, 10));
+            program.Ui(() => program.Find<NumericUpDown>(program.MainForm, "Stand2UpDown").Value = 9);
+            Thread.Sleep(3000);
+            standCtrl.WaitForStandsIdle();
+            Assert.Equal(new[] { 9, 9, 6 }, StandPositions());
         }
 
         [Fact]
@@ -248,6 +265,21 @@ namespace TeleStepper.Tests
             Properties.Settings.Default.Reload();
             Assert.True(Properties.Settings.Default.ceilingMount);
 
+            // Init turns the up/downs off meanwhile
+            Button init = program.Find<Button>(program.MainForm, "buttonInitStands");
+            Assert.False(program.Ui(() => { init.PerformClick(); return reverseStand1.Enabled; }));
+            Assert.True(ProgramFixture.WaitFor(() => program.Ui(() => lower.Enabled), 30));
+            Thread.Sleep(2000);
+
+            // Go, with pair 1-2 ticked, moves each stand to its own position of the preset
+            FormDataBase dataBase = program.Ui(() => Application.OpenForms.OfType<FormDataBase>().Single());
+            program.Ui(() => { dataBase.AddRow(new[] { "0", "Ceiling", "2", "5", "8", null, null, null, null, null }); return true; });
+            program.Ui(() => program.Find<CheckBox>(program.MainForm, "checkBoxPairStand12").Checked = true);
+            program.Ui(() => program.Find<DomainUpDown>(program.MainForm, "domainUpDownSpeaker").Text = "Ceiling");
+            ClickAndWaitForIdle("buttonGoSpeaker");
+            standCtrl.WaitForStandsIdle();
+            Assert.Equal(new[] { 2, 5, 8 }, StandPositions());
+
             program.Ui(() => ceiling.Checked = false);
             Assert.Equal("Lower All Stands", program.Ui(() => lower.Text));
             Assert.True(program.Ui(() => stand1.Enabled && !reverseStand1.Enabled));
@@ -260,10 +292,14 @@ namespace TeleStepper.Tests
             program.Ui(() => { config.Show(); return true; });
             NumericUpDown stand = program.Find<NumericUpDown>(config, "numericUpDownStand");
             Label reply = program.Find<Label>(config, "labelReply");
-            program.Ui(() => program.Find<TextBox>(config, "textBoxCmd").Text = "?0");
+            TextBox cmd = program.Find<TextBox>(config, "textBoxCmd");
 
-            program.Ui(() => { stand.Value = 3; program.Find<Button>(config, "buttonSendCmd").PerformClick(); return true; });
-            Assert.Equal("Reply: " + Steps(6), program.Ui(() => reply.Text));
+            // to the stand's last step, above the top position's: read back as the top position
+            program.Ui(() => { cmd.Text = "A38340R"; stand.Value = 3; program.Find<Button>(config, "buttonSendCmd").PerformClick(); return true; });
+            standCtrl.WaitForStandsIdle();
+            program.Ui(() => { cmd.Text = "?0"; program.Find<Button>(config, "buttonSendCmd").PerformClick(); return true; });
+            Assert.Equal("Reply: 38340", program.Ui(() => reply.Text));
+            Assert.Equal(StandCtrl.MAX_MOTOR_POS, StandPositions()[2]);
 
             program.Ui(() => { stand.Value = 4; program.Find<Button>(config, "buttonSendCmd").PerformClick(); return true; });
             Assert.Equal("No Reply From Stand", program.Ui(() => reply.Text));
@@ -279,14 +315,20 @@ namespace TeleStepper.Tests
         }
 
         [Fact]
-        public void StandInEnded_TheNextMoveIsAStandError()
+        public void StandInEnded_WaitingStatusAndMovesAreStandErrors()
         {
+            // ended while stand 3 moves: waiting for idle reports the stand, not idle
             Process stands = Process.GetProcessById(int.Parse(Environment.GetEnvironmentVariable("STANDS_PID")));
-            stands.Kill();
-            stands.WaitForExit();
+            standCtrl.StandsGoToPos(0, STAND3);
+            new Thread(() => { Thread.Sleep(1000); stands.Kill(); }).Start();
+            standCtrl.WaitForStandsIdle();
+            Assert.Equal(StandCtrl.STAND_ERROR, events.Last());
+            Assert.Equal(STAND3, last.standNum);
 
-            standCtrl.StandsGoToPos(3, STAND1);
+            standCtrl.GetStandStatus(STAND1);
+            Assert.Equal(StandCtrl.STAND_ERROR, events.Last());
 
+            Assert.Equal(2, standCtrl.StandsGoToPos(3, STAND1));
             Assert.Equal(StandCtrl.STAND_ERROR, events.Last());
         }
     }

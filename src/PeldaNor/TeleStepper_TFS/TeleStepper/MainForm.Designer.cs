@@ -603,7 +603,7 @@ namespace TeleStepper{
             // 
             this.labelVer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.labelVer.AutoSize = true;
-            this.labelVer.Location = new System.Drawing.Point(999, 544);
+            this.labelVer.Location = new System.Drawing.Point(466, 460);
             this.labelVer.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.labelVer.Name = "labelVer";
             this.labelVer.Size = new System.Drawing.Size(73, 17);

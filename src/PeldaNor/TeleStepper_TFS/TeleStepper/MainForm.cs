@@ -1816,6 +1816,7 @@ namespace TeleStepper
                 try
                 {
                     Stand1UpDown.ValueChanged -= Stand1UpDown_ValueChanged;
+                    ReverseStand1UpDown.ValueChanged -= ReverseStand1UpDown_ValueChanged;
                     if(CeilingStands)
                     {
                         ReverseStand1UpDown.Value = Convert.ToInt32(presetPositions[0]);
@@ -1825,12 +1826,15 @@ namespace TeleStepper
                         Stand1UpDown.Value = Convert.ToInt32(presetPositions[0]);
                     }
                     Stand1UpDown.ValueChanged += Stand1UpDown_ValueChanged;
+                    ReverseStand1UpDown.ValueChanged += ReverseStand1UpDown_ValueChanged;
                     RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND1_ADDR);
                     RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND1_ADDR);
                 }
                 catch(Exception a)
                 {
                     MessageBox.Show(a.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Stand1UpDown.ValueChanged += Stand1UpDown_ValueChanged;
+                    ReverseStand1UpDown.ValueChanged += ReverseStand1UpDown_ValueChanged;
                     goToPreset = false;
                     return;
                 }  
@@ -1840,6 +1844,7 @@ namespace TeleStepper
                 try
                 {
                     Stand2UpDown.ValueChanged -= Stand2UpDown_ValueChanged;
+                    ReverseStand2UpDown.ValueChanged -= ReverseStand2UpDown_ValueChanged;
                     if(CeilingStands)
                     {
                         ReverseStand2UpDown.Value = Convert.ToInt32(presetPositions[1]);
@@ -1850,12 +1855,16 @@ namespace TeleStepper
 
                     }
                     Stand2UpDown.ValueChanged += Stand2UpDown_ValueChanged;
+                    ReverseStand2UpDown.ValueChanged += ReverseStand2UpDown_ValueChanged;
                     RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND2_ADDR);
                     RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND2_ADDR);
                 }
                 catch(Exception a)
                 {
                     MessageBox.Show(a.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Stand2UpDown.ValueChanged += Stand2UpDown_ValueChanged;
+                    ReverseStand2UpDown.ValueChanged += ReverseStand2UpDown_ValueChanged;
+                    goToPreset = false;
                     return;
                 }  
             }
@@ -1863,6 +1872,7 @@ namespace TeleStepper
             {
                 try{
                     Stand3UpDown.ValueChanged -= Stand3UpDown_ValueChanged;
+                    ReverseStand3UpDown.ValueChanged -= ReverseStand3UpDown_ValueChanged;
                     if (CeilingStands)
                     {
                         ReverseStand3UpDown.Value = Convert.ToInt32(presetPositions[2]);
@@ -1872,12 +1882,16 @@ namespace TeleStepper
                         Stand3UpDown.Value = Convert.ToInt32(presetPositions[2]);
                     }
                     Stand3UpDown.ValueChanged += Stand3UpDown_ValueChanged;
+                    ReverseStand3UpDown.ValueChanged += ReverseStand3UpDown_ValueChanged;
                     RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND3_ADDR);
                     RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND3_ADDR);
                 }
                 catch(Exception a)
                 {
                     MessageBox.Show(a.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Stand3UpDown.ValueChanged += Stand3UpDown_ValueChanged;
+                    ReverseStand3UpDown.ValueChanged += ReverseStand3UpDown_ValueChanged;
+                    goToPreset = false;
                     return;
                 }  
             }
@@ -1886,6 +1900,7 @@ namespace TeleStepper
                 try
                 {
                     Stand4UpDown.ValueChanged -= Stand4UpDown_ValueChanged;
+                    ReverseStand4UpDown.ValueChanged -= ReverseStand4UpDown_ValueChanged;
                     if(CeilingStands)
                     {
                         ReverseStand4UpDown.Value = Convert.ToInt32(presetPositions[3]);
@@ -1896,12 +1911,16 @@ namespace TeleStepper
 
                     }
                     Stand4UpDown.ValueChanged += Stand4UpDown_ValueChanged;
+                    ReverseStand4UpDown.ValueChanged += ReverseStand4UpDown_ValueChanged;
                     RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND4_ADDR);
                     RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND4_ADDR);
                 }
                 catch (Exception a)
                 {
                     MessageBox.Show(a.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Stand4UpDown.ValueChanged += Stand4UpDown_ValueChanged;
+                    ReverseStand4UpDown.ValueChanged += ReverseStand4UpDown_ValueChanged;
+                    goToPreset = false;
                     return;
                 }  
             }
@@ -1909,6 +1928,7 @@ namespace TeleStepper
             {
                 try{
                     Stand5UpDown.ValueChanged -= Stand5UpDown_ValueChanged;
+                    ReverseStand5UpDown.ValueChanged -= ReverseStand5UpDown_ValueChanged;
                     if (CeilingStands)
                     {
                         ReverseStand5UpDown.Value = Convert.ToInt32(presetPositions[4]);
@@ -1919,12 +1939,16 @@ namespace TeleStepper
 
                     }
                     Stand5UpDown.ValueChanged += Stand5UpDown_ValueChanged;
+                    ReverseStand5UpDown.ValueChanged += ReverseStand5UpDown_ValueChanged;
                     RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND5_ADDR);
                     RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND5_ADDR);
                 }
                 catch(Exception a)
                 {
                     MessageBox.Show(a.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Stand5UpDown.ValueChanged += Stand5UpDown_ValueChanged;
+                    ReverseStand5UpDown.ValueChanged += ReverseStand5UpDown_ValueChanged;
+                    goToPreset = false;
                     return;
                 }  
             }
@@ -1932,6 +1956,7 @@ namespace TeleStepper
             {
                 try{
                     Stand6UpDown.ValueChanged -= Stand6UpDown_ValueChanged;
+                    ReverseStand6UpDown.ValueChanged -= ReverseStand6UpDown_ValueChanged;
                     if (CeilingStands)
                     {
                         ReverseStand6UpDown.Value = Convert.ToInt32(presetPositions[5]);
@@ -1941,12 +1966,16 @@ namespace TeleStepper
                         Stand6UpDown.Value = Convert.ToInt32(presetPositions[5]);
                     }
                     Stand6UpDown.ValueChanged += Stand6UpDown_ValueChanged;
+                    ReverseStand6UpDown.ValueChanged += ReverseStand6UpDown_ValueChanged;
                     RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND6_ADDR);
                     RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND6_ADDR);
                 }
                 catch(Exception a)
                 {
                     MessageBox.Show(a.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Stand6UpDown.ValueChanged += Stand6UpDown_ValueChanged;
+                    ReverseStand6UpDown.ValueChanged += ReverseStand6UpDown_ValueChanged;
+                    goToPreset = false;
                     return;
                 }  
             }
@@ -1954,6 +1983,7 @@ namespace TeleStepper
             {
                 try{
                     Stand7UpDown.ValueChanged -= Stand7UpDown_ValueChanged;
+                    ReverseStand7UpDown.ValueChanged -= ReverseStand7UpDown_ValueChanged;
                     if (CeilingStands)
                     {
                         ReverseStand7UpDown.Value = Convert.ToInt32(presetPositions[6]);
@@ -1964,12 +1994,16 @@ namespace TeleStepper
 
                     }
                     Stand7UpDown.ValueChanged += Stand7UpDown_ValueChanged;
+                    ReverseStand7UpDown.ValueChanged += ReverseStand7UpDown_ValueChanged;
                     RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND7_ADDR);
                     RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND7_ADDR);
                 }
                 catch(Exception a)
                 {
                     MessageBox.Show(a.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Stand7UpDown.ValueChanged += Stand7UpDown_ValueChanged;
+                    ReverseStand7UpDown.ValueChanged += ReverseStand7UpDown_ValueChanged;
+                    goToPreset = false;
                     return;
                 }  
             }
@@ -1977,6 +2011,7 @@ namespace TeleStepper
             {
                 try{
                     Stand8UpDown.ValueChanged -= Stand8UpDown_ValueChanged;
+                    ReverseStand8UpDown.ValueChanged -= ReverseStand8UpDown_ValueChanged;
                     if (CeilingStands)
                     {
                         ReverseStand8UpDown.Value = Convert.ToInt32(presetPositions[7]);
@@ -1987,12 +2022,16 @@ namespace TeleStepper
 
                     }
                     Stand8UpDown.ValueChanged += Stand8UpDown_ValueChanged;
+                    ReverseStand8UpDown.ValueChanged += ReverseStand8UpDown_ValueChanged;
                     RunCmd(StandCmd.GO_TO_POS, StandCtrl.STAND8_ADDR);
                     RunCmd(StandCmd.GET_STAND_STATUS, StandCtrl.STAND8_ADDR);
                 }
                 catch(Exception a)
                 {
                     MessageBox.Show(a.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Stand8UpDown.ValueChanged += Stand8UpDown_ValueChanged;
+                    ReverseStand8UpDown.ValueChanged += ReverseStand8UpDown_ValueChanged;
+                    goToPreset = false;
                     return;
                 }  
             }
@@ -2537,6 +2576,7 @@ namespace TeleStepper
                     if ((numStands > 0) && (standPos[0] <= StandCtrl.MAX_MOTOR_POS) && (standPos[0] >= 0))
                     {
                         Stand1UpDown.ValueChanged -= Stand1UpDown_ValueChanged;
+                        ReverseStand1UpDown.ValueChanged -= ReverseStand1UpDown_ValueChanged;
                         if(CeilingStands)
                         {
                             ReverseStand1UpDown.Value = standPos[0];
@@ -2546,11 +2586,13 @@ namespace TeleStepper
                             Stand1UpDown.Value = standPos[0];
                         }
                         Stand1UpDown.ValueChanged += Stand1UpDown_ValueChanged;
+                        ReverseStand1UpDown.ValueChanged += ReverseStand1UpDown_ValueChanged;
                     }
 
                     if ((numStands > 1) && (standPos[1] <= StandCtrl.MAX_MOTOR_POS) && (standPos[1] >= 0))
                     {
                         Stand2UpDown.ValueChanged -= Stand2UpDown_ValueChanged;
+                        ReverseStand2UpDown.ValueChanged -= ReverseStand2UpDown_ValueChanged;
                         if(CeilingStands)
                         {
                             ReverseStand2UpDown.Value = standPos[1];
@@ -2561,11 +2603,13 @@ namespace TeleStepper
 
                         }
                         Stand2UpDown.ValueChanged += Stand2UpDown_ValueChanged;
+                        ReverseStand2UpDown.ValueChanged += ReverseStand2UpDown_ValueChanged;
 
                     }
                     if ((numStands > 2) && (standPos[2] <= StandCtrl.MAX_MOTOR_POS) && (standPos[2] >= 0))
                     {
                         Stand3UpDown.ValueChanged -= Stand3UpDown_ValueChanged;
+                        ReverseStand3UpDown.ValueChanged -= ReverseStand3UpDown_ValueChanged;
                         if(CeilingStands)
                         {
                             ReverseStand3UpDown.Value = standPos[2];
@@ -2575,11 +2619,13 @@ namespace TeleStepper
                             Stand3UpDown.Value = standPos[2];
                         }
                         Stand3UpDown.ValueChanged += Stand3UpDown_ValueChanged;
+                        ReverseStand3UpDown.ValueChanged += ReverseStand3UpDown_ValueChanged;
 
                     }
                     if ((numStands > 3) && (standPos[3] <= StandCtrl.MAX_MOTOR_POS) && (standPos[3] >= 0))
                     {
                         Stand4UpDown.ValueChanged -= Stand4UpDown_ValueChanged;
+                        ReverseStand4UpDown.ValueChanged -= ReverseStand4UpDown_ValueChanged;
                         if(CeilingStands)
                         {
                             ReverseStand4UpDown.Value = standPos[3];
@@ -2590,11 +2636,13 @@ namespace TeleStepper
 
                         }
                         Stand4UpDown.ValueChanged += Stand4UpDown_ValueChanged;
+                        ReverseStand4UpDown.ValueChanged += ReverseStand4UpDown_ValueChanged;
 
                     }
                     if ((numStands > 4) && (standPos[4] <= StandCtrl.MAX_MOTOR_POS) && (standPos[4] >= 0))
                     {
                         Stand5UpDown.ValueChanged -= Stand5UpDown_ValueChanged;
+                        ReverseStand5UpDown.ValueChanged -= ReverseStand5UpDown_ValueChanged;
                         if(CeilingStands)
                         {
                             ReverseStand5UpDown.Value = standPos[4];
@@ -2604,11 +2652,13 @@ namespace TeleStepper
                             Stand5UpDown.Value = standPos[4];
                         }
                         Stand5UpDown.ValueChanged += Stand5UpDown_ValueChanged;
+                        ReverseStand5UpDown.ValueChanged += ReverseStand5UpDown_ValueChanged;
 
                     }
                     if ((numStands > 5) && (standPos[5] <= StandCtrl.MAX_MOTOR_POS) && (standPos[5] >= 0))
                     {
                         Stand6UpDown.ValueChanged -= Stand6UpDown_ValueChanged;
+                        ReverseStand6UpDown.ValueChanged -= ReverseStand6UpDown_ValueChanged;
                         if(CeilingStands)
                         {
                             ReverseStand6UpDown.Value = standPos[5];
@@ -2619,11 +2669,13 @@ namespace TeleStepper
 
                         }
                         Stand6UpDown.ValueChanged += Stand6UpDown_ValueChanged;
+                        ReverseStand6UpDown.ValueChanged += ReverseStand6UpDown_ValueChanged;
 
                     }
                     if ((numStands > 6) && (standPos[6] <= StandCtrl.MAX_MOTOR_POS) && (standPos[6] >= 0))
                     {
                         Stand7UpDown.ValueChanged -= Stand7UpDown_ValueChanged;
+                        ReverseStand7UpDown.ValueChanged -= ReverseStand7UpDown_ValueChanged;
                         if(CeilingStands)
                         {
                             ReverseStand7UpDown.Value = standPos[6];
@@ -2634,11 +2686,13 @@ namespace TeleStepper
 
                         }
                         Stand7UpDown.ValueChanged += Stand7UpDown_ValueChanged;
+                        ReverseStand7UpDown.ValueChanged += ReverseStand7UpDown_ValueChanged;
 
                     }
                     if ((numStands > 7) && (standPos[7] <= StandCtrl.MAX_MOTOR_POS) && (standPos[7] >= 0))
                     {
                         Stand8UpDown.ValueChanged -= Stand8UpDown_ValueChanged;
+                        ReverseStand8UpDown.ValueChanged -= ReverseStand8UpDown_ValueChanged;
                         if(CeilingStands)
                         {
                             ReverseStand8UpDown.Value = standPos[7];
@@ -2648,6 +2702,7 @@ namespace TeleStepper
                             Stand8UpDown.Value = standPos[7];
                         }
                         Stand8UpDown.ValueChanged += Stand8UpDown_ValueChanged;
+                        ReverseStand8UpDown.ValueChanged += ReverseStand8UpDown_ValueChanged;
 
                     }
                     Invalidate();
@@ -3003,6 +3058,14 @@ namespace TeleStepper
             Stand6UpDown.Enabled = false;
             Stand7UpDown.Enabled = false;
             Stand8UpDown.Enabled = false;
+            ReverseStand1UpDown.Enabled = false;
+            ReverseStand2UpDown.Enabled = false;
+            ReverseStand3UpDown.Enabled = false;
+            ReverseStand4UpDown.Enabled = false;
+            ReverseStand5UpDown.Enabled = false;
+            ReverseStand6UpDown.Enabled = false;
+            ReverseStand7UpDown.Enabled = false;
+            ReverseStand8UpDown.Enabled = false;
 
             UpdateStandStatus(StandStatus.INITIALIZING, StandID.STAND_ALL);
             domainUpDownSpeaker_SelectedItemChanged(sender, e);

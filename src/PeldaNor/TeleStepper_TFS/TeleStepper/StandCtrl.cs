@@ -305,7 +305,8 @@ namespace TeleStepper
                 }
             }
 
-            return 0;
+            // above the last position
+            return pos > 0 ? motorSteps.Length - 1 : 0;
         }
 
         /// <summary>
@@ -561,6 +562,12 @@ namespace TeleStepper
                         return;
                     }
                 }
+                else    // comms didn't work out
+                {
+                    eventArgs.thisEvent = STAND_ERROR;
+                    OnStandEvent(eventArgs);
+                    return;
+                }
             }
             else if (stand == STAND2_ADDR)
             {
@@ -595,6 +602,12 @@ namespace TeleStepper
                         OnStandEvent(eventArgs);
                         return;
                     }
+                }
+                else    // comms didn't work out
+                {
+                    eventArgs.thisEvent = STAND_ERROR;
+                    OnStandEvent(eventArgs);
+                    return;
                 }
             }
             else if (stand == STAND3_ADDR)
@@ -631,6 +644,12 @@ namespace TeleStepper
                         return;
                     }
                 }
+                else    // comms didn't work out
+                {
+                    eventArgs.thisEvent = STAND_ERROR;
+                    OnStandEvent(eventArgs);
+                    return;
+                }
             }
             else if (stand == STAND4_ADDR)
             {
@@ -665,6 +684,12 @@ namespace TeleStepper
                         OnStandEvent(eventArgs);
                         return;
                     }
+                }
+                else    // comms didn't work out
+                {
+                    eventArgs.thisEvent = STAND_ERROR;
+                    OnStandEvent(eventArgs);
+                    return;
                 }
             }
             else if (stand == STAND5_ADDR)
@@ -701,6 +726,12 @@ namespace TeleStepper
                         return;
                     }
                 }
+                else    // comms didn't work out
+                {
+                    eventArgs.thisEvent = STAND_ERROR;
+                    OnStandEvent(eventArgs);
+                    return;
+                }
             }
             else if (stand == STAND6_ADDR)
             {
@@ -735,6 +766,12 @@ namespace TeleStepper
                         OnStandEvent(eventArgs);
                         return;
                     }
+                }
+                else    // comms didn't work out
+                {
+                    eventArgs.thisEvent = STAND_ERROR;
+                    OnStandEvent(eventArgs);
+                    return;
                 }
             }
             else if (stand == STAND7_ADDR)
@@ -771,6 +808,12 @@ namespace TeleStepper
                         return;
                     }
                 }
+                else    // comms didn't work out
+                {
+                    eventArgs.thisEvent = STAND_ERROR;
+                    OnStandEvent(eventArgs);
+                    return;
+                }
             }
             else if(stand == STAND8_ADDR)
             {
@@ -805,6 +848,12 @@ namespace TeleStepper
                         OnStandEvent(eventArgs);
                         return;
                     }
+                }
+                else    // comms didn't work out
+                {
+                    eventArgs.thisEvent = STAND_ERROR;
+                    OnStandEvent(eventArgs);
+                    return;
                 }
             }
 
@@ -968,7 +1017,7 @@ namespace TeleStepper
                 }
                 else
                 {
-                    while (standBusy == true)
+                    while (standBusy == true || standRcvTimeout == true)
                     {
                         if (timeOutCount++ > 500 || standRcvTimeout == true)
                         {
@@ -995,7 +1044,7 @@ namespace TeleStepper
                 }
                 else
                 {
-                    while (standBusy == true)
+                    while (standBusy == true || standRcvTimeout == true)
                     {
 
                         if (timeOutCount++ > 500 || standRcvTimeout == true)
@@ -1023,7 +1072,7 @@ namespace TeleStepper
                 }
                 else
                 {
-                    while (standBusy == true)
+                    while (standBusy == true || standRcvTimeout == true)
                     {
 
                         if (timeOutCount++ > 500 || standRcvTimeout == true)
@@ -1051,7 +1100,7 @@ namespace TeleStepper
                 }
                 else
                 {
-                    while (standBusy == true)
+                    while (standBusy == true || standRcvTimeout == true)
                     {
 
                         if (timeOutCount++ > 500 || standRcvTimeout == true)
@@ -1078,7 +1127,7 @@ namespace TeleStepper
                 }
                 else
                 {
-                    while (standBusy == true)
+                    while (standBusy == true || standRcvTimeout == true)
                     {
                         if (timeOutCount++ > 500 || standRcvTimeout == true)
                         {
@@ -1104,7 +1153,7 @@ namespace TeleStepper
                 }
                 else
                 {
-                    while (standBusy == true)
+                    while (standBusy == true || standRcvTimeout == true)
                     {
                         if (timeOutCount++ > 500 || standRcvTimeout == true)
                         {
@@ -1130,7 +1179,7 @@ namespace TeleStepper
                 }
                 else
                 {
-                    while (standBusy == true)
+                    while (standBusy == true || standRcvTimeout == true)
                     {
 
                         if (timeOutCount++ > 500 || standRcvTimeout == true)
@@ -1157,7 +1206,7 @@ namespace TeleStepper
                 }
                 else
                 {
-                    while (standBusy == true)
+                    while (standBusy == true || standRcvTimeout == true)
                     {
 
                         if (timeOutCount++ > 500 || standRcvTimeout == true)
@@ -1248,6 +1297,7 @@ namespace TeleStepper
                         eventArgs.thisEvent = STAND_ERROR;
                         eventArgs.standNum = STAND_ALL_ADDR;
                         OnStandEvent(eventArgs);
+                        return FAIL;
                     }
                     else
                     {
@@ -1305,6 +1355,7 @@ namespace TeleStepper
                             eventArgs.thisEvent = STAND_ERROR;
                             eventArgs.standNum = standAddr;
                             OnStandEvent(eventArgs);
+                            return FAIL;
                         }
 
                         if (!standInit)
@@ -1427,6 +1478,8 @@ namespace TeleStepper
                 // this is just to allow GetStandStatus to work if sent to
                 // all stands
                 standInit = true;
+                // no reply comes, so no receive handler is needed
+                serPort.DataReceived -= new SerialDataReceivedEventHandler(serPortDataReceived);
             }
             return OK;
         }
@@ -1535,6 +1588,7 @@ namespace TeleStepper
                 // the search was cancelled before a reply came: no stand, and the cancel is done
                 standRcvTimeout = true;
                 cancelSearch = false;
+                serPort.DataReceived -= new SerialDataReceivedEventHandler(serPortDataReceived);
             }
         }
 
